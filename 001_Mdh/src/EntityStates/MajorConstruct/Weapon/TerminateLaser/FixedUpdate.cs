@@ -1,0 +1,72 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+
+#pragma warning disable
+namespace Mdh.EntityStates.MajorConstruct.Weapon.TerminateLaser
+{
+    /// <summary>
+    /// Hook helpers for FixedUpdate of TerminateLaser. Each helper calls Target first, so a missing
+    /// method throws before the manager makes any hook.
+    /// </summary>
+    static class FixedUpdate
+    {
+        public static MonoDetour.MonoDetourHook Prefix(PrefixSignature hook, MonoDetour.MonoDetourConfig config = null, bool applyByDefault = true, MonoDetour.MonoDetourManager manager = null)
+        {
+            // A null manager falls back to the shared default instance, which then holds every
+            // hook made without one.
+            manager ??= MonoDetour.HookGen.DefaultMonoDetourManager.Instance;
+            return manager.Hook<MonoDetour.DetourTypes.PrefixDetour>(Target(), hook, config, applyByDefault);
+        }
+
+        /// <summary>
+        /// The delegate signature of incoming detours.<br/>
+        /// - The delegate return type can be stated as <see cref="void" /> or <see cref="bool" />.<br/>
+        ///   - <see langword="void"/> returning detours are supported,<br/>
+        ///     but can't control execution of the original method.<br/>
+        ///   - <see langword="bool"/> returning hooks of the same priority are executed earliest to latest,<br/>
+        ///     until a <see langword="false"/> is encountered.<br/>
+        ///     The original method will then be skipped.<br/>
+        ///     <see langword="false"/> does not affect Postfix hook execution
+        /// </summary>
+        /// <remarks>
+        /// See also <seealso cref="PrefixDetour" />
+        /// </remarks>
+        public delegate void PrefixSignature(global::EntityStates.MajorConstruct.Weapon.TerminateLaser self);
+        public static MonoDetour.MonoDetourHook Postfix(PostfixSignature hook, MonoDetour.MonoDetourConfig config = null, bool applyByDefault = true, MonoDetour.MonoDetourManager manager = null)
+        {
+            manager ??= MonoDetour.HookGen.DefaultMonoDetourManager.Instance;
+            return manager.Hook<MonoDetour.DetourTypes.PostfixDetour>(Target(), hook, config, applyByDefault);
+        }
+
+        /// <summary>
+        /// The delegate signature of incoming detours.
+        /// - The delegate return type must be stated as <see cref="void" />.
+        /// </summary>
+        /// <remarks>
+        /// See also <seealso cref="PostfixDetour" />
+        /// </remarks>
+        public delegate void PostfixSignature(global::EntityStates.MajorConstruct.Weapon.TerminateLaser self);
+
+        public static MonoDetour.MonoDetourHook ILHook(MonoDetour.Cil.ILManipulationInfo.Manipulator manipulator, MonoDetour.MonoDetourConfig config = null, bool applyByDefault = true, MonoDetour.MonoDetourManager manager = null)
+        {
+            manager ??= MonoDetour.HookGen.DefaultMonoDetourManager.Instance;
+            return manager.ILHook(Target(), manipulator, config, applyByDefault);
+        }
+
+        /// <summary>
+        /// Finds the target method.
+        /// </summary><exception cref="MissingMethodException"></exception>
+        public static MethodBase Target()
+        {
+            // typeof is resolved at compile time; only the method name is checked when this runs.
+            var type = typeof(global::EntityStates.MajorConstruct.Weapon.TerminateLaser);
+            // ~BindingFlags.Default sets every flag: all visibilities, static and instance,
+            // case-insensitive names, and no inherited methods. [] restricts the match to zero
+            // parameters.
+            var res = type.GetMethod("FixedUpdate", ~BindingFlags.Default, null, [], null);
+            // A null lookup throws MissingMethodException naming type and method.
+            return res is null ? throw new MissingMethodException("EntityStates.MajorConstruct.Weapon.TerminateLaser", "FixedUpdate") : (MethodBase)res;
+        }
+    }
+}

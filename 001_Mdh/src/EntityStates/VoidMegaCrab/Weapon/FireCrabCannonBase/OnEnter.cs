@@ -1,0 +1,73 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+
+#pragma warning disable
+namespace Mdh.EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase
+{
+    /// <summary>
+    /// Hook helpers for OnEnter of FireCrabCannonBase. All three entry points resolve the target
+    /// anew on every call, and the lookup is not cached.
+    /// </summary>
+    static class OnEnter
+    {
+        /// <summary>
+        /// The hook receives the state instance as self; a MissingMethodException from Target
+        /// propagates before any hook is created.
+        /// </summary>
+        public static MonoDetour.MonoDetourHook Prefix(PrefixSignature hook, MonoDetour.MonoDetourConfig config = null, bool applyByDefault = true, MonoDetour.MonoDetourManager manager = null)
+        {
+            manager ??= MonoDetour.HookGen.DefaultMonoDetourManager.Instance;
+            return manager.Hook<MonoDetour.DetourTypes.PrefixDetour>(Target(), hook, config, applyByDefault);
+        }
+
+        /// <summary>
+        /// The delegate signature of incoming detours.<br/>
+        /// - The delegate return type can be stated as <see cref="void" /> or <see cref="bool" />.<br/>
+        ///   - <see langword="void"/> returning detours are supported,<br/>
+        ///     but can't control execution of the original method.<br/>
+        ///   - <see langword="bool"/> returning hooks of the same priority are executed earliest to latest,<br/>
+        ///     until a <see langword="false"/> is encountered.<br/>
+        ///     The original method will then be skipped.<br/>
+        ///     <see langword="false"/> does not affect Postfix hook execution
+        /// </summary>
+        /// <remarks>
+        /// See also <seealso cref="PrefixDetour" />
+        /// </remarks>
+        public delegate void PrefixSignature(global::EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase self);
+        public static MonoDetour.MonoDetourHook Postfix(PostfixSignature hook, MonoDetour.MonoDetourConfig config = null, bool applyByDefault = true, MonoDetour.MonoDetourManager manager = null)
+        {
+            manager ??= MonoDetour.HookGen.DefaultMonoDetourManager.Instance;
+            return manager.Hook<MonoDetour.DetourTypes.PostfixDetour>(Target(), hook, config, applyByDefault);
+        }
+
+        /// <summary>
+        /// The delegate signature of incoming detours.
+        /// - The delegate return type must be stated as <see cref="void" />.
+        /// </summary>
+        /// <remarks>
+        /// See also <seealso cref="PostfixDetour" />
+        /// </remarks>
+        public delegate void PostfixSignature(global::EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase self);
+
+        public static MonoDetour.MonoDetourHook ILHook(MonoDetour.Cil.ILManipulationInfo.Manipulator manipulator, MonoDetour.MonoDetourConfig config = null, bool applyByDefault = true, MonoDetour.MonoDetourManager manager = null)
+        {
+            manager ??= MonoDetour.HookGen.DefaultMonoDetourManager.Instance;
+            return manager.ILHook(Target(), manipulator, config, applyByDefault);
+        }
+
+        /// <summary>
+        /// Finds the target method.
+        /// </summary><exception cref="MissingMethodException"></exception>
+        public static MethodBase Target()
+        {
+            // typeof fails at compile time if the class is gone; only the method name is checked
+            // when this runs.
+            var type = typeof(global::EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase);
+            // ~BindingFlags.Default sets all flags: any visibility, static or instance, name case
+            // ignored, declared on this type only. The empty array requires no parameters.
+            var res = type.GetMethod("OnEnter", ~BindingFlags.Default, null, [], null);
+            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase", "OnEnter") : (MethodBase)res;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+#pragma warning disable
+using System;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using Mono.Cecil;
+using Mono.Cecil.Cil;
+using Mono.Cecil.Rocks;
+using MonoMod.Cil;
+using MonoMod.Utils;
+using MonoDetour;
+using MonoDetour.Cil;
+using MonoDetour.HookGen;
+using MonoDetour.DetourTypes;
+
+namespace Mdh.EntityStates.VoidRaidCrab.SpinBeamAttack;
+
+internal static class FireBeamBulletAuthority
+{
+    public static MonoDetour.MonoDetourHook Prefix(PrefixSignature hook, MonoDetour.MonoDetourConfig config = null, bool applyByDefault = true, MonoDetour.MonoDetourManager manager = null)
+    {
+        // Target() runs on every call, and a null manager uses the shared default.
+        return (manager ?? MonoDetour.HookGen.DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PrefixDetour>(Target(), hook, config, applyByDefault);
+    }
+
+    public static MonoDetour.MonoDetourHook Postfix(PostfixSignature hook, MonoDetour.MonoDetourConfig config = null, bool applyByDefault = true, MonoDetour.MonoDetourManager manager = null)
+    {
+        return (manager ?? MonoDetour.HookGen.DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PostfixDetour>(Target(), hook, config, applyByDefault);
+    }
+
+    public static MonoDetour.MonoDetourHook ILHook(MonoDetour.Cil.ILManipulationInfo.Manipulator manipulator, MonoDetour.MonoDetourConfig config = null, bool applyByDefault = true, MonoDetour.MonoDetourManager manager = null)
+    {
+        return (manager ?? MonoDetour.HookGen.DefaultMonoDetourManager.Instance).ILHook(Target(), manipulator, config, applyByDefault);
+    }
+
+    public static System.Reflection.MethodBase Target()
+    {
+        var type = typeof(global::EntityStates.VoidRaidCrab.SpinBeamAttack);
+        // The all-flags value includes NonPublic and DeclaredOnly, so FireBeamBulletAuthority is
+        // found at any access, but only as declared on SpinBeamAttack. EmptyTypes selects the
+        // parameterless overload.
+        var method = type.GetMethod("FireBeamBulletAuthority", (BindingFlags)(-1), null, System.Type.EmptyTypes, null);
+        // Throwing with the type and method named stops hooking at setup rather than handing null
+        // to the manager.
+        return method ?? throw new System.MissingMethodException("EntityStates.VoidRaidCrab.SpinBeamAttack", "FireBeamBulletAuthority");
+    }
+
+    /// <summary>
+    /// The target takes no parameters and returns void, so each signature carries only the
+    /// instance.
+    /// </summary>
+    public delegate void PostfixSignature(global::EntityStates.VoidRaidCrab.SpinBeamAttack self);
+
+    public delegate void PrefixSignature(global::EntityStates.VoidRaidCrab.SpinBeamAttack self);
+}

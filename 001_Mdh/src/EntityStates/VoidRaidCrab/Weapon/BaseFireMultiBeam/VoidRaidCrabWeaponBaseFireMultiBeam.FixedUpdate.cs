@@ -1,0 +1,53 @@
+#pragma warning disable
+using System;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using Mono.Cecil;
+using Mono.Cecil.Cil;
+using Mono.Cecil.Rocks;
+using MonoMod.Cil;
+using MonoMod.Utils;
+using MonoDetour;
+using MonoDetour.Cil;
+using MonoDetour.HookGen;
+using MonoDetour.DetourTypes;
+
+namespace Mdh.EntityStates.VoidRaidCrab.Weapon.BaseFireMultiBeam;
+
+internal static class FixedUpdate
+{
+    public static MonoDetour.MonoDetourHook Prefix(PrefixSignature hook, MonoDetour.MonoDetourConfig config = null, bool applyByDefault = true, MonoDetour.MonoDetourManager manager = null)
+    {
+        // Target() runs on every call, and a null manager uses the shared default.
+        return (manager ?? MonoDetour.HookGen.DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PrefixDetour>(Target(), hook, config, applyByDefault);
+    }
+
+    public static MonoDetour.MonoDetourHook Postfix(PostfixSignature hook, MonoDetour.MonoDetourConfig config = null, bool applyByDefault = true, MonoDetour.MonoDetourManager manager = null)
+    {
+        return (manager ?? MonoDetour.HookGen.DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PostfixDetour>(Target(), hook, config, applyByDefault);
+    }
+
+    public static MonoDetour.MonoDetourHook ILHook(MonoDetour.Cil.ILManipulationInfo.Manipulator manipulator, MonoDetour.MonoDetourConfig config = null, bool applyByDefault = true, MonoDetour.MonoDetourManager manager = null)
+    {
+        return (manager ?? MonoDetour.HookGen.DefaultMonoDetourManager.Instance).ILHook(Target(), manipulator, config, applyByDefault);
+    }
+
+    public static System.Reflection.MethodBase Target()
+    {
+        var type = typeof(global::EntityStates.VoidRaidCrab.Weapon.BaseFireMultiBeam);
+        // DeclaredOnly is set by the all-flags value, so FixedUpdate must be declared on
+        // BaseFireMultiBeam itself. A subclass state's own override is not the one hooked here.
+        // EmptyTypes picks the parameterless overload.
+        var method = type.GetMethod("FixedUpdate", (BindingFlags)(-1), null, System.Type.EmptyTypes, null);
+        // A missing target throws with type and method named, so setup fails instead of hooking
+        // null.
+        return method ?? throw new System.MissingMethodException("EntityStates.VoidRaidCrab.Weapon.BaseFireMultiBeam", "FixedUpdate");
+    }
+
+    /// <summary>
+    /// The target is void with no parameters, so the postfix sees only the instance.
+    /// </summary>
+    public delegate void PostfixSignature(global::EntityStates.VoidRaidCrab.Weapon.BaseFireMultiBeam self);
+
+    public delegate void PrefixSignature(global::EntityStates.VoidRaidCrab.Weapon.BaseFireMultiBeam self);
+}

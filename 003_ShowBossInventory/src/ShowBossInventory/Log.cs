@@ -1,0 +1,38 @@
+using BepInEx.Logging;
+
+namespace ShowBossInventory;
+
+internal static class Log
+{
+    static ManualLogSource _logSource;
+    internal static void Init(ManualLogSource logSource)
+    {
+        _logSource = logSource;
+    }
+    internal static void Debug(object data)
+    {
+        // Debug output is gated by config, so ShowDebugLogging must be bound before the first
+        // Debug call.
+        if (ConfigOptions.ShowDebugLogging.Value) _logSource.LogDebug(data);
+    }
+    internal static void Error(object data)
+    {
+        _logSource.LogError(data);
+    }
+    internal static void Fatal(object data)
+    {
+        _logSource.LogFatal(data);
+    }
+    internal static void Info(object data)
+    {
+        _logSource.LogInfo(data);
+    }
+    internal static void Message(object data)
+    {
+        _logSource.LogMessage(data);
+    }
+    internal static void Warning(object data)
+    {
+        _logSource.LogWarning(data);
+    }
+}

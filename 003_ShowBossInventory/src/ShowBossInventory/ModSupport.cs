@@ -1,0 +1,16 @@
+using BepInEx.Bootstrap;
+
+namespace ShowBossInventory
+{
+    internal static class ModSupport
+    {
+        internal static class CleanestHudMod
+        {
+            private static bool? _modexists;
+            /// <summary>
+            /// The plugin lookup runs once and the result is cached for the rest of the session.
+            /// </summary>
+            internal static bool ModIsRunning => (bool)(_modexists ?? (_modexists = Chainloader.PluginInfos.ContainsKey("Galvirex.CleanestHud")));
+        }
+    }
+}

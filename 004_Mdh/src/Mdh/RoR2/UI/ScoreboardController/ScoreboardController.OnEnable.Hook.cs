@@ -1,0 +1,35 @@
+using System;
+using System.Reflection;
+using MonoDetour;
+using MonoDetour.Cil;
+using MonoDetour.DetourTypes;
+using MonoDetour.HookGen;
+using MonoDetour.MonoDetourTargets;
+using MonoMod.Cil;
+namespace Mdh.RoR2.UI.ScoreboardController;
+internal static class OnEnable
+{
+    public static MonoDetourHook Prefix(PrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).Hook<PrefixDetour>(Target(), hook, config, applyByDefault);
+    /// <summary>
+    /// Returns ReturnFlow, so the hook can cancel the original OnEnable while a plain Prefix
+    /// cannot.
+    /// </summary>
+    public static MonoDetourHook ControlFlowPrefix(ControlFlowPrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).Hook<PrefixDetour>(Target(), hook, config, applyByDefault);
+    public static MonoDetourHook Postfix(PostfixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).Hook<PostfixDetour>(Target(), hook, config, applyByDefault);
+    public static MonoDetourHook ILHook(ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).ILHook(Target(), manipulator, config, applyByDefault);
+    /// <summary>
+    /// Resolves the parameterless OnEnable, private members included through the all-flags mask.
+    /// </summary>
+    public static MethodBase Target()
+    {
+        Type type = typeof(global::RoR2.UI.ScoreboardController);
+        MethodInfo? method = type.GetMethod("OnEnable", ~BindingFlags.Default, null, Array.Empty<Type>(), null);
+        // A missing OnEnable raises MissingMethodException rather than yielding a null target.
+        if (method is null)
+            throw new MissingMethodException("RoR2.UI.ScoreboardController", "OnEnable");
+        return method;
+    }
+    public delegate ReturnFlow ControlFlowPrefixSignature(global::RoR2.UI.ScoreboardController self);
+    public delegate void PostfixSignature(global::RoR2.UI.ScoreboardController self);
+    public delegate void PrefixSignature(global::RoR2.UI.ScoreboardController self);
+}

@@ -1,0 +1,44 @@
+using MonoDetour;
+using MonoDetour.Cil;
+using MonoDetour.DetourTypes;
+using MonoDetour.HookGen;
+using System;
+using System.Reflection;
+
+namespace Mdh.RoR2.ChestBehavior {
+
+    /// <summary>
+    /// Hooks ChestBehavior.ItemDrop, which takes no parameters, apart from BaseItemDrop.
+    /// </summary>
+    internal static class ItemDrop {
+
+        public delegate void PrefixSignature(global::RoR2.ChestBehavior self);
+        public static MonoDetourHook Prefix(PrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) {
+            // Each call resolves the target again, so every hook made gets its own detour.
+            return (manager ?? DefaultMonoDetourManager.Instance).Hook<PrefixDetour>(Target(), hook, config, applyByDefault);
+        }
+
+        public delegate void PostfixSignature(global::RoR2.ChestBehavior self);
+        public static MonoDetourHook Postfix(PostfixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) {
+            return (manager ?? DefaultMonoDetourManager.Instance).Hook<PostfixDetour>(Target(), hook, config, applyByDefault);
+        }
+
+        public static MonoDetourHook ILHook(ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) {
+            return (manager ?? DefaultMonoDetourManager.Instance).ILHook(Target(), manipulator, config, applyByDefault);
+        }
+
+        public static MethodBase Target() {
+            Type type = typeof(global::RoR2.ChestBehavior);
+
+            // (BindingFlags)(-1) sets every flag, so a non-public ItemDrop is still found.
+            MethodInfo? target = type.GetMethod("ItemDrop", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            if (target is null) {
+                throw new MissingMethodException("RoR2.ChestBehavior", "ItemDrop");
+            }
+            return target;
+
+        }
+
+    }
+
+}

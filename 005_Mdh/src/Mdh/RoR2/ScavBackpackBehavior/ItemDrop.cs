@@ -1,0 +1,46 @@
+using MonoDetour;
+using MonoDetour.Cil;
+using MonoDetour.DetourTypes;
+using MonoDetour.HookGen;
+using System;
+using System.Reflection;
+
+namespace Mdh.RoR2.ScavBackpackBehavior {
+
+    /// <summary>
+    /// Hooks for ScavBackpackBehavior.ItemDrop, which takes no parameters.
+    /// </summary>
+    internal static class ItemDrop {
+
+        public delegate void PrefixSignature(global::RoR2.ScavBackpackBehavior self);
+        public static MonoDetourHook Prefix(PrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) {
+            // Target() runs on every call, so a renamed method fails with MissingMethodException
+            // when the hook is made.
+            return (manager ?? DefaultMonoDetourManager.Instance).Hook<PrefixDetour>(Target(), hook, config, applyByDefault);
+        }
+
+        public delegate void PostfixSignature(global::RoR2.ScavBackpackBehavior self);
+        public static MonoDetourHook Postfix(PostfixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) {
+            return (manager ?? DefaultMonoDetourManager.Instance).Hook<PostfixDetour>(Target(), hook, config, applyByDefault);
+        }
+
+        public static MonoDetourHook ILHook(ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) {
+            return (manager ?? DefaultMonoDetourManager.Instance).ILHook(Target(), manipulator, config, applyByDefault);
+        }
+
+        public static MethodBase Target() {
+            Type type = typeof(global::RoR2.ScavBackpackBehavior);
+
+            // (BindingFlags)(-1) sets every flag, so visibility and static-ness do not stop the
+            // match.
+            MethodInfo? target = type.GetMethod("ItemDrop", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            if (target is null) {
+                throw new MissingMethodException("RoR2.ScavBackpackBehavior", "ItemDrop");
+            }
+            return target;
+
+        }
+
+    }
+
+}
