@@ -10,12 +10,13 @@ using RoR2.Projectile;
 using UnityEngine;
 
 Console.WriteLine("== Loader: starting the plug-ins");
-Chainloader.Start(new[] { "DamageSourceForEquipment" }
+Chainloader.Start(new[] { "DamageSourceForEquipment", "DropSourceForItems" }
     .Select(name => Path.Combine(AppContext.BaseDirectory, name + ".dll")));
 foreach (var info in Chainloader.PluginInfos.Values)
     Console.WriteLine($"started {info.Metadata.GUID} {info.Metadata.Version}");
 
 DamageSourceForEquipmentPart();
+DropSourceForItemsPart();
 
 static void DamageSourceForEquipmentPart()
 {
@@ -50,8 +51,37 @@ static void DamageSourceForEquipmentPart()
     Report("aurelionite attack (aspect)", () => AffixAurelioniteBehavior.FireAurelioniteAttack(Vector3.zero, Vector3.up, body, true), (BlastAttack a) => a.damageType.damageSource);
 }
 
+static void DropSourceForItemsPart()
+{
+    Console.WriteLine();
+    Console.WriteLine("== 005 DropSourceForItems");
+    var chest = new GameObject("Chest");
+    chest.transform.position = new Vector3(5, 0, 5);
+    var dropTable = chest.AddComponent<CreatePickupsFromDropTable>();
+    dropTable.pickupIndex = new PickupIndex(12);
+    ReportDrop("drop-table droplet", dropTable.SpawnDroplet);
+
+    var potential = new GameObject("PotentialMaker").AddComponent<CreateItemPotentialFromPickedUpItems>();
+    potential.pickupIndex = new PickupIndex(7);
+    ReportDrop("item-potential droplet", potential.SpawnDroplet);
+
+    var cauldron = new GameObject("HallowedCauldron");
+    var grantHexes = new EntityStates.HallowedCauldron.GrantHexes { hexPickupIndex = new PickupIndex(99) };
+    cauldron.AddComponent<EntityStates.EntityStateMachine>().SetState(grantHexes);
+    ReportDrop("cauldron hex", grantHexes.SpawnHex);
+}
+
+static void ReportDrop(string what, Action spawn)
+{
+    spawn();
+    var droplet = StandIn.Fired.Last<PickupDropletController>();
+    droplet.CreatePickup();
+    var pickup = StandIn.Fired.Last<GenericPickupController>();
+    Console.WriteLine($"{what,-24} droplet from {droplet.createPickupInfo.dropSource?.name ?? "nothing"}, {droplet.createPickupInfo.pickup.pickupIndex} at {droplet.createPickupInfo.position}; pickup from {pickup.createPickupInfo.dropSource?.name ?? "nothing"}");
+}
+
 static void Report<T>(string what, Action play, Func<T, object> source)
 {
     play();
-    Console.WriteLine($"{what,-30} damage source: {source(StandIn.Attacks.Last<T>()) ?? "none"}");
+    Console.WriteLine($"{what,-30} damage source: {source(StandIn.Fired.Last<T>()) ?? "none"}");
 }

@@ -10,12 +10,12 @@ using UnityEngine;
 
 namespace StandIn
 {
-    /// <summary>What the game stand-in fired, in order: attacks, damage dealt and projectiles.</summary>
-    public static class Attacks
+    /// <summary>What the game stand-in fired, in order: attacks, damage dealt, projectiles and droplets.</summary>
+    public static class Fired
     {
-        public static readonly List<object> Fired = new();
+        public static readonly List<object> All = new();
 
-        public static T Last<T>() => (T)Fired.FindLast(a => a is T);
+        public static T Last<T>() => (T)All.FindLast(a => a is T);
     }
 }
 
@@ -87,7 +87,7 @@ namespace RoR2
 
     public class HealthComponent : MonoBehaviour
     {
-        public void TakeDamage(DamageInfo damageInfo) => StandIn.Attacks.Fired.Add(damageInfo);
+        public void TakeDamage(DamageInfo damageInfo) => StandIn.Fired.All.Add(damageInfo);
     }
 
     public class BulletAttack
@@ -98,7 +98,7 @@ namespace RoR2
         public float damage;
         public DamageTypeCombo damageType;
 
-        public void Fire() => StandIn.Attacks.Fired.Add(this);
+        public void Fire() => StandIn.Fired.All.Add(this);
     }
 
     public class BlastAttack
@@ -117,7 +117,7 @@ namespace RoR2
 
         public Result Fire()
         {
-            StandIn.Attacks.Fired.Add(this);
+            StandIn.Fired.All.Add(this);
             return new Result();
         }
     }
@@ -131,7 +131,7 @@ namespace RoR2
 
         public bool Fire()
         {
-            StandIn.Attacks.Fired.Add(this);
+            StandIn.Fired.All.Add(this);
             return false;
         }
     }
@@ -367,7 +367,7 @@ namespace RoR2.Projectile
         public static ProjectileManager instance => _instance ??= new GameObject("ProjectileManager").AddComponent<ProjectileManager>();
 
         /// <summary>Records the projectile, with the damage type it will deal.</summary>
-        public void FireProjectile(FireProjectileInfo fireProjectileInfo) => StandIn.Attacks.Fired.Add(fireProjectileInfo);
+        public void FireProjectile(FireProjectileInfo fireProjectileInfo) => StandIn.Fired.All.Add(fireProjectileInfo);
     }
 }
 

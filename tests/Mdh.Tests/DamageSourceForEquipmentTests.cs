@@ -26,9 +26,9 @@ public class DamageSourceForEquipmentTests
 
     private static DamageSource? Source<T>(Action fire)
     {
-        Attacks.Fired.Clear();
+        Fired.All.Clear();
         fire();
-        return Attacks.Last<T>() switch
+        return Fired.Last<T>() switch
         {
             BulletAttack bullet => bullet.damageType.damageSource,
             BlastAttack blast => blast.damageType.damageSource,
@@ -85,7 +85,7 @@ public class DamageSourceForEquipmentTests
         var mask = new ProcChainMask();
 
         Assert.Null(Source<FireProjectileInfo>(() => MissileUtils.FireMissile(Vector3.zero, _body, mask, null, 1f, false, null, DamageColorIndex.Item, Vector3.up, 0f, true)));
-        Assert.True(Attacks.Last<FireProjectileInfo>().procChainMask.mask == 0);
+        Assert.True(Fired.Last<FireProjectileInfo>().procChainMask.mask == 0);
         _slot.FireMissile();
         Assert.Null(Source<FireProjectileInfo>(() => MissileUtils.FireMissile(Vector3.zero, _body, mask, null, 1f, false, null, DamageColorIndex.Item, Vector3.up, 0f, true)));
     }
