@@ -7,15 +7,18 @@ using BepInEx.Bootstrap;
 using BepInEx.Configuration;
 using RoR2;
 using RoR2.Projectile;
+using RoR2.UI;
+using StandIn;
 using UnityEngine;
 
 Console.WriteLine("== Loader: starting the plug-ins");
-Chainloader.Start(new[] { "DamageSourceForEquipment", "DropSourceForItems" }
+Chainloader.Start(new[] { "DamageSourceForEquipment", "ShowBossInventory", "DropSourceForItems" }
     .Select(name => Path.Combine(AppContext.BaseDirectory, name + ".dll")));
 foreach (var info in Chainloader.PluginInfos.Values)
     Console.WriteLine($"started {info.Metadata.GUID} {info.Metadata.Version}");
 
 DamageSourceForEquipmentPart();
+ShowBossInventoryPart();
 DropSourceForItemsPart();
 
 static void DamageSourceForEquipmentPart()
@@ -49,6 +52,59 @@ static void DamageSourceForEquipmentPart()
     Report("fire trail (aspect)", () => body.fireTrail.MyFixedUpdate(0.2f), (BlastAttack a) => a.damageType.damageSource);
     Report("malachite spikes (aspect)", () => body.UpdateAffixPoison(0.1f), (FireProjectileInfo p) => p.damageTypeOverride?.damageSource);
     Report("aurelionite attack (aspect)", () => AffixAurelioniteBehavior.FireAurelioniteAttack(Vector3.zero, Vector3.up, body, true), (BlastAttack a) => a.damageType.damageSource);
+}
+
+static void ShowBossInventoryPart()
+{
+    Console.WriteLine();
+    Console.WriteLine("== 003 ShowBossInventory");
+    var config = Chainloader.PluginInfos["Galvirex.ShowBossInventory"].Instance.Config;
+    var syringe = new ItemDef { name = "Syringe", tier = ItemTier.Tier1 };
+    var hiddenBoost = new ItemDef { name = "HiddenBoost", tier = ItemTier.Tier1, hidden = true };
+    var noTierMarker = new ItemDef { name = "NoTierMarker", tier = ItemTier.NoTier };
+    ItemCatalog.SetItemDefs(new[] { syringe, hiddenBoost, noTierMarker });
+
+    var hud = Prefabs.Hud();
+    hud.gameObject.SetActive(true);
+    var clone = ShowBossInventory.Main.InventoryClone.transform;
+    Console.WriteLine($"HUD woke: clone {clone.name} made, active {clone.gameObject.activeSelf}");
+    Engine.Run(0.3f);
+    Console.WriteLine($"a quarter second later: under {clone.parent.name}, sizeDelta.x {((RectTransform)clone).sizeDelta.x}, localPosition {clone.localPosition}, alpha {clone.GetComponent<CanvasGroup>().alpha}, image on {clone.GetComponent<UnityEngine.UI.Image>().enabled}");
+
+    var bar = hud.GetComponentInChildren<HUDBossHealthBarController>();
+    var titan = Prefabs.Boss("Titan");
+    titan.combatSquad.membersList[0].inventory.GiveItem(syringe);
+    var vagrant = Prefabs.Boss("Vagrant");
+    vagrant.combatSquad.membersList[0].inventory.GiveItem(hiddenBoost);
+    vagrant.combatSquad.membersList[0].inventory.GiveItem(noTierMarker);
+
+    void Show(string moment) => Console.WriteLine($"{moment,-52} clone active {clone.gameObject.activeSelf}, showing {clone.GetComponent<ItemInventoryDisplay>().inventory?.name ?? "nothing"}");
+    bar.currentBossGroup = titan;
+    bar.LateUpdate();
+    Show("boss bar shows Titan (a Syringe):");
+    bar.currentBossGroup = vagrant;
+    bar.LateUpdate();
+    Show("boss bar shows Vagrant (hidden and no-tier items):");
+    bar.currentBossGroup = null;
+    bar.LateUpdate();
+    Show("no boss group:");
+    bar.OnClientDamageNotified(new DamageDealtMessage { victim = titan.combatSquad.membersList[0].bodyInstanceObject });
+    Show("Titan is hit:");
+    var scoreboard = new GameObject("Scoreboard").AddComponent<ScoreboardController>();
+    scoreboard.Rebuild();
+    Show("tab menu opens:");
+    scoreboard.OnDisable();
+    Show("tab menu closes:");
+    config.TryGetEntry<float>("Config Options", "Inventory transparency", out var transparency);
+    transparency.Value = 0.25f;
+    Console.WriteLine($"transparency set to 0.25: alpha {clone.GetComponent<CanvasGroup>().alpha}");
+    bar.OnClientDamageNotified(new DamageDealtMessage { victim = vagrant.combatSquad.membersList[0].bodyInstanceObject });
+    Show("Vagrant is hit:");
+    config.TryGetEntry<bool>("Config Options", "Show boss inventory even if there is only hidden/no tier items", out var showHidden);
+    showHidden.Value = true;
+    Show("show even hidden/no-tier items switched on:");
+    showHidden.Value = false;
+    Show("and off again:");
 }
 
 static void DropSourceForItemsPart()

@@ -12,7 +12,7 @@ namespace UnityEngine
     {
         private bool _destroyed;
 
-        public string name { get; set; }
+        public virtual string name { get; set; }
 
         public static bool operator ==(Object a, Object b)
         {
@@ -68,7 +68,27 @@ namespace UnityEngine
         public bool activeSelf => _active;
         public bool activeInHierarchy => _active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
-        public void SetActive(bool value) => _active = value;
+        /// <summary>Activating wakes the components that were added while it was inactive.</summary>
+        public void SetActive(bool value)
+        {
+            _active = value;
+            if (activeInHierarchy)
+                WakeAll();
+        }
+
+        private void WakeAll()
+        {
+            foreach (var component in Components.Where(c => !c.Awoken).ToList())
+                Wake(component);
+            foreach (var child in transform.Children.Where(c => c.gameObject.activeSelf).ToList())
+                child.gameObject.WakeAll();
+        }
+
+        private static void Wake(Component component)
+        {
+            component.Awoken = true;
+            Engine.Invoke(component, "Awake");
+        }
 
         private void Attach(Component component)
         {
@@ -80,7 +100,8 @@ namespace UnityEngine
         {
             var component = (Component)Activator.CreateInstance(type, true);
             Attach(component);
-            Engine.Invoke(component, "Awake");
+            if (activeInHierarchy)
+                Wake(component);
             return component;
         }
 
@@ -119,11 +140,18 @@ namespace UnityEngine
     public class Component : Object
     {
         private GameObject _gameObject;
+        internal bool Awoken;
 
         public GameObject gameObject
         {
             get => _gameObject;
-            internal set { _gameObject = value; name = value.name; }
+            internal set => _gameObject = value;
+        }
+
+        public override string name
+        {
+            get => gameObject.name;
+            set => gameObject.name = value;
         }
 
         public Transform transform => gameObject.transform;
