@@ -12,13 +12,14 @@ using StandIn;
 using UnityEngine;
 
 Console.WriteLine("== Loader: starting the plug-ins");
-Chainloader.Start(new[] { "DamageSourceForEquipment", "ShowBossInventory", "DropSourceForItems" }
+Chainloader.Start(new[] { "DamageSourceForEquipment", "ShowBossInventory", "CleanestHud", "DropSourceForItems" }
     .Select(name => Path.Combine(AppContext.BaseDirectory, name + ".dll")));
 foreach (var info in Chainloader.PluginInfos.Values)
     Console.WriteLine($"started {info.Metadata.GUID} {info.Metadata.Version}");
 
 DamageSourceForEquipmentPart();
 ShowBossInventoryPart();
+CleanestHudPart();
 DropSourceForItemsPart();
 
 static void DamageSourceForEquipmentPart()
@@ -105,6 +106,78 @@ static void ShowBossInventoryPart()
     Show("show even hidden/no-tier items switched on:");
     showHidden.Value = false;
     Show("and off again:");
+}
+
+static void CleanestHudPart()
+{
+    Console.WriteLine();
+    Console.WriteLine("== 004 CleanestHud");
+    var plugin = Chainloader.PluginInfos["Galvirex.CleanestHud"].Instance;
+    var bundleDirectory = Path.GetDirectoryName(CleanestHud.ModAssets.AssetBundlePath);
+    var highlightTexture = CleanestHud.ModAssets.AssetBundle.LoadAsset<Texture2D>("NewNavHighlight");
+    Console.WriteLine($"asset bundle {CleanestHud.ModAssets.AssetBundle.name} loaded from {bundleDirectory}, holding {highlightTexture.name}");
+    plugin.Config.TryGetEntry<bool>("HUD Changes", "Show skill and equipment keybinds", out var keybinds);
+    Console.WriteLine($"config {keybinds.Definition} = {keybinds.Value}");
+
+    var commando = Prefabs.Character("Commando");
+    commando.GetBody().bodyColor = new Color(0.9f, 0.5f, 0.2f);
+    var hud = Prefabs.Hud();
+    hud.targetMaster = commando;
+    hud.gameObject.SetActive(true);
+    var slot = hud.keyItemIcon.transform;
+    var panel = slot.Find("DisplayRoot/KeyItemTextBackgroundPanel");
+    Console.WriteLine($"HUD woke: DisplayRoot scale {slot.Find("DisplayRoot").localScale}, CooldownText at {slot.Find("DisplayRoot/CooldownText").localPosition}, keybind panel at {panel.localPosition} shown {panel.gameObject.activeSelf} image on {panel.GetComponent<UnityEngine.UI.Image>().enabled}");
+    Console.WriteLine($"BGPanel colour {slot.Find("DisplayRoot/BGPanel").GetComponent<UnityEngine.UI.Image>().color} for body colour {commando.GetBody().bodyColor}");
+    Console.WriteLine($"key item icon at {slot.localPosition}");
+    Engine.Frame();
+    Engine.Frame();
+    Console.WriteLine($"two frames later at {slot.localPosition}");
+    keybinds.Value = false;
+    Console.WriteLine($"keybinds switched off: panel shown {panel.gameObject.activeSelf}");
+    keybinds.Value = true;
+
+    var driver = Prefabs.Character("Driver");
+    driver.bodyInstanceObject.AddComponent<RobDriver.Modules.Components.DriverController>();
+    driver.GetBody().bodyColor = new Color(0.3f, 0.6f, 0.9f);
+    var driverHud = Prefabs.Hud();
+    driverHud.targetMaster = driver;
+    driverHud.gameObject.SetActive(true);
+    driverHud.Update();
+    Engine.Frame();
+    Engine.Frame();
+    Console.WriteLine($"following the Driver, the key item icon sits at {driverHud.keyItemIcon.transform.localPosition}");
+
+    var keyItemIcon = Prefabs.KeyItemIcon(new Color(0.2f, 0.3f, 0.4f, 0.5f));
+    keyItemIcon.targetBody = commando.GetBody();
+    keyItemIcon.UpdateDisplay(new KeyItemIcon.DisplayData { keyItemIndex = (KeyItemIndex)1, count = 1 });
+    var highlight = keyItemIcon.transform.GetChild(1).GetComponent<UnityEngine.UI.RawImage>();
+    Console.WriteLine($"key item icon changed: highlight {highlight.texture?.name}, colour {highlight.color}");
+    var bodilessIcon = Prefabs.KeyItemIcon(new Color(0.2f, 0.3f, 0.4f, 0.5f));
+    bodilessIcon.UpdateDisplay(new KeyItemIcon.DisplayData { keyItemIndex = (KeyItemIndex)1, count = 1 });
+    Console.WriteLine($"with no body: colour {bodilessIcon.transform.GetChild(1).GetComponent<UnityEngine.UI.RawImage>().color}");
+
+    var itemIcon = Prefabs.ItemIcon();
+    itemIcon.SetItemIndex(new ItemIcon.SetItemIndexArgs { itemIndex = 0, itemCount = 2 });
+    Console.WriteLine($"scoreboard item icon: glow image is {itemIcon.glowImage.name}, colour {itemIcon.glowImage.color}");
+    var otherIcon = Prefabs.ItemIcon("ItemIcon");
+    otherIcon.SetItemIndex(new ItemIcon.SetItemIndexArgs { itemIndex = 0, itemCount = 2 });
+    Console.WriteLine($"another item icon: glow image {(otherIcon.glowImage == null ? "left alone" : "changed")}");
+
+    var spells = driverHud.keyItemIcon.GetComponentInChildren<CursedBookExtraDisplay>();
+    spells.spellCount = 3;
+    spells.RebuildIcons();
+    Console.WriteLine($"3 spells: ExtraDisplay at {spells.transform.localPosition}, SpellSlotHolder image on {spells.transform.Find("SpellSlotHolder").GetComponent<UnityEngine.UI.Image>().enabled}");
+    spells.spellCount = 0;
+    spells.transform.localPosition = Vector3.zero;
+    spells.RebuildIcons();
+    Console.WriteLine($"no spells: ExtraDisplay stays at {spells.transform.localPosition}");
+
+    driverHud.keyItemIcon.gameObject.SetActive(false);
+    var scaler = driverHud.GetComponent<ChildLocator>().FindChild("BottomRightCluster").Find("Scaler");
+    scaler.localPosition = new Vector3(40, 40);
+    driver.inventory.GiveKeyItem((KeyItemIndex)2);
+    Engine.Frame();
+    Console.WriteLine($"a key item comes while the slot is hidden: skills scaler put back at {scaler.localPosition}");
 }
 
 static void DropSourceForItemsPart()

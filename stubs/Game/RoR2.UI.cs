@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using RoR2;
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>Finds the children that a prefab names by key.</summary>
 public class ChildLocator : MonoBehaviour
@@ -49,6 +50,9 @@ namespace RoR2
         public readonly List<ItemIndex> itemAcquisitionOrder = new();
 
         public event Action onInventoryChanged;
+        public event Action<KeyItemIndex> onKeyItemAddedClient;
+
+        public void GiveKeyItem(KeyItemIndex keyItemIndex) => onKeyItemAddedClient?.Invoke(keyItemIndex);
 
         public void GiveItem(ItemDef itemDef, int count = 1)
         {
@@ -79,6 +83,8 @@ namespace RoR2
 
     public class BossGroup : MonoBehaviour
     {
+        public struct BossMemory { }
+
         public static readonly List<BossGroup> instancesList = new();
 
         public CombatSquad combatSquad => GetComponent<CombatSquad>();
@@ -90,6 +96,15 @@ namespace RoR2
         /// <summary>The group whose squad holds the master of the given body.</summary>
         public static BossGroup FindBossGroup(GameObject body) =>
             instancesList.FirstOrDefault(group => group.combatSquad.membersList.Any(master => master != null && master.bodyInstanceObject == body));
+    }
+
+    public enum KeyItemIndex { None = -1 }
+
+    public class EscapeSequenceController : MonoBehaviour { }
+
+    public class CharacterMasterNotificationQueue : MonoBehaviour
+    {
+        public class NotificationInfo { }
     }
 
     public class DamageDealtMessage
@@ -159,10 +174,148 @@ namespace RoR2.UI
 
     public class HUD : MonoBehaviour
     {
+        private CharacterMaster _discoveredMaster;
+
         public ItemInventoryDisplay itemInventoryDisplay;
+        public KeyItemIcon keyItemIcon;
+        /// <summary>The master whose body the HUD follows.</summary>
+        public CharacterMaster targetMaster;
+
+        public event Action<CharacterMaster> onTargetMasterDiscovered;
+
+        /// <summary>Each frame, a new target master is announced.</summary>
+        public void Update()
+        {
+            if (targetMaster == _discoveredMaster) return;
+            _discoveredMaster = targetMaster;
+            if (targetMaster != null) onTargetMasterDiscovered?.Invoke(targetMaster);
+        }
+
+        public GameObject targetBodyObject => targetMaster != null ? targetMaster.bodyInstanceObject : null;
 
         public void Awake() { }
 
         public void OnDestroy() { }
+    }
+
+    public class ItemIcon : MonoBehaviour
+    {
+        public struct SetItemIndexArgs
+        {
+            public ItemIndex itemIndex;
+            public int itemCount;
+        }
+
+        public RawImage image;
+        public RawImage glowImage;
+        public ItemIndex itemIndex;
+        public int itemCount;
+
+        public void SetItemIndex(SetItemIndexArgs args)
+        {
+            itemIndex = args.itemIndex;
+            itemCount = args.itemCount;
+        }
+    }
+
+    public class KeyItemIcon : MonoBehaviour
+    {
+        public struct DisplayData
+        {
+            public KeyItemIndex keyItemIndex;
+            public int count;
+
+            public bool Equals(ref DisplayData other) => keyItemIndex == other.keyItemIndex && count == other.count;
+        }
+
+        public DisplayData currentDisplayData;
+        public CharacterBody targetBody;
+
+        /// <summary>Shows the data, once the icon's own changes are made to it, if it differs.</summary>
+        public void UpdateDisplay(DisplayData newDisplayData)
+        {
+            ModifyDisplayData(ref newDisplayData);
+            if (!newDisplayData.Equals(ref currentDisplayData))
+                currentDisplayData = newDisplayData;
+        }
+
+        public void ModifyDisplayData(ref DisplayData displayData) { }
+    }
+
+    /// <summary>Keeps as many elements, children of the container, as are asked for.</summary>
+    public class UIElementAllocator<T> where T : Component
+    {
+        private readonly RectTransform _container;
+        private readonly List<T> _elements = new();
+
+        public UIElementAllocator(RectTransform containerTransform) => _container = containerTransform;
+
+        public IReadOnlyList<T> elements => _elements;
+
+        public void AllocateElements(int desiredCount)
+        {
+            while (_elements.Count > desiredCount)
+            {
+                UnityEngine.Object.Destroy(_elements[_elements.Count - 1].gameObject);
+                _elements.RemoveAt(_elements.Count - 1);
+            }
+            while (_elements.Count < desiredCount)
+            {
+                var elementObject = new GameObject("Element");
+                elementObject.transform.SetParent(_container, false);
+                var element = elementObject.GetComponent<T>() ?? elementObject.AddComponent<T>();
+                _elements.Add(element);
+            }
+        }
+    }
+
+    /// <summary>The spells shown beside the key item slot, one icon a spell.</summary>
+    public class CursedBookExtraDisplay : MonoBehaviour
+    {
+        public int spellCount;
+        public UIElementAllocator<RectTransform> iconAllocator;
+
+        public void Awake() => iconAllocator = new UIElementAllocator<RectTransform>((RectTransform)transform);
+
+        public void RebuildIcons() => iconAllocator.AllocateElements(spellCount);
+    }
+
+    public class HealthBar : MonoBehaviour { }
+
+    public class BuffDisplay : MonoBehaviour { }
+
+    public class AllyCardController : MonoBehaviour { }
+
+    public class DifficultyBarController : MonoBehaviour { }
+
+    public class NotificationUIController : MonoBehaviour { }
+
+    public class InfiniteTowerWaveProgressBar : MonoBehaviour { }
+}
+
+namespace RoR2.ConVar
+{
+    public abstract class BaseConVar { }
+}
+
+namespace EntityStates.Seeker
+{
+    public class Meditate : BaseState { }
+}
+
+namespace EntityStates.Missions.ChampRush
+{
+    public class StartChampRush : EntityState { }
+}
+
+public class DroneTechSurvivorUIController : MonoBehaviour { }
+
+public class DroneInfo { }
+
+namespace TMPro
+{
+    public class TextMeshProUGUI : UnityEngine.UI.Graphic
+    {
+        public string text;
     }
 }

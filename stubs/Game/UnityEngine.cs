@@ -426,3 +426,14 @@ namespace UnityEngine.UI
         public Texture texture { get; set; }
     }
 }
+
+namespace UnityEngine
+{
+    public static class Mathf
+    {
+        public static float Clamp01(float value) => Math.Clamp(value, 0f, 1f);
+        public static float Abs(float value) => Math.Abs(value);
+        public static float Max(params float[] values) => values.Max();
+        public static float Min(params float[] values) => values.Min();
+    }
+}

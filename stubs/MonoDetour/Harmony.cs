@@ -10,6 +10,7 @@ using System.Runtime.ExceptionServices;
 using HarmonyLib;
 using Mono.Cecil;
 using Mono.Cecil.Cil;
+using MonoDetour.Cil;
 using MonoDetour.DetourTypes;
 using Emit = System.Reflection.Emit;
 

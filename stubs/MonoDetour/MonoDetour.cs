@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using MonoDetour.Cil;
 using MonoDetour.DetourTypes;
 
 namespace MonoDetour
@@ -17,20 +18,6 @@ namespace MonoDetour
     public class MonoDetourHookInitializeAttribute : Attribute { }
 
     public interface IMonoDetourHookApplier { }
-
-    public class ILManipulationInfo
-    {
-        public delegate void Manipulator(ILManipulationInfo info);
-
-        public MethodBase Original { get; }
-        internal Cil.CecilBody Body { get; }
-
-        internal ILManipulationInfo(MethodBase original, Cil.CecilBody body)
-        {
-            Original = original;
-            Body = body;
-        }
-    }
 
     public class MonoDetourHook
     {
@@ -115,8 +102,32 @@ namespace MonoDetour
 #endif
 }
 
+namespace MonoDetour.Cil
+{
+    public class ILManipulationInfo
+    {
+        public delegate void Manipulator(ILManipulationInfo info);
+
+        public MethodBase Original { get; }
+        internal CecilBody Body { get; }
+
+        internal ILManipulationInfo(MethodBase original, CecilBody body)
+        {
+            Original = original;
+            Body = body;
+        }
+    }
+}
+
 namespace MonoDetour.DetourTypes
 {
+    /// <summary>What a control-flow prefix tells the hooked method to do next.</summary>
+    public enum ReturnFlow
+    {
+        None,
+        SkipOriginal,
+    }
+
     public class PrefixDetour : IMonoDetourHookApplier { }
 
     public class PostfixDetour : IMonoDetourHookApplier { }

@@ -1,9 +1,12 @@
+using System.Reflection;
+using BepInEx.Bootstrap;
 using BepInEx.Configuration;
 using RoR2;
 using RoR2.UI;
 using ShowBossInventory;
 using StandIn;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Mdh.Tests;
@@ -53,9 +56,33 @@ public class ShowBossInventoryTests
         Assert.False(Clone.activeSelf);
         Assert.Same(_hud.itemInventoryDisplay.transform.parent, clone.parent);
         Assert.Equal(-230f, ((RectTransform)clone).sizeDelta.x);
-        // The background panel stands 80 above the item bar; without CleanestHud the clone sits 75 lower.
-        Assert.Equal(new Vector3(115, 80 - 75, 0), clone.localPosition);
+        // The background panel stands 80 above the item bar; with CleanestHud the clone sits 50 lower.
+        Assert.Equal(new Vector3(115, 80 - 50, 0), clone.localPosition);
         Assert.Equal(0.6f, Clone.GetComponent<CanvasGroup>().alpha);
+        Assert.False(Clone.GetComponent<Image>().enabled);
+    }
+
+    [Fact]
+    public void Without_cleanest_hud_the_clone_sits_lower_and_keeps_its_image()
+    {
+        var cached = typeof(ModSupport.CleanestHudMod).GetField("_modexists", BindingFlags.Static | BindingFlags.NonPublic);
+        var cleanestHud = Chainloader.PluginInfos["Galvirex.CleanestHud"];
+        Chainloader.PluginInfos.Remove("Galvirex.CleanestHud");
+        cached.SetValue(null, null);
+        try
+        {
+            var hud = Prefabs.Hud();
+            hud.gameObject.SetActive(true);
+            Engine.Run(0.3f);
+
+            Assert.Equal(new Vector3(115, 80 - 75, 0), Clone.transform.localPosition);
+            Assert.True(Clone.GetComponent<Image>().enabled);
+        }
+        finally
+        {
+            Chainloader.PluginInfos["Galvirex.CleanestHud"] = cleanestHud;
+            cached.SetValue(null, null);
+        }
     }
 
     [Fact]
