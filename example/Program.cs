@@ -12,15 +12,110 @@ using StandIn;
 using UnityEngine;
 
 Console.WriteLine("== Loader: starting the plug-ins");
-Chainloader.Start(new[] { "DamageSourceForEquipment", "ShowBossInventory", "CleanestHud", "DropSourceForItems" }
+Chainloader.Start(new[] { "DamageSourceForEnemies", "DamageSourceForEquipment", "ShowBossInventory", "CleanestHud", "DropSourceForItems" }
     .Select(name => Path.Combine(AppContext.BaseDirectory, name + ".dll")));
 foreach (var info in Chainloader.PluginInfos.Values)
     Console.WriteLine($"started {info.Metadata.GUID} {info.Metadata.Version}");
 
+DamageSourceForEnemiesPart();
 DamageSourceForEquipmentPart();
 ShowBossInventoryPart();
 CleanestHudPart();
 DropSourceForItemsPart();
+
+static void DamageSourceForEnemiesPart()
+{
+    Console.WriteLine();
+    Console.WriteLine("== 001 DamageSourceForEnemies");
+    var plugin = Chainloader.PluginInfos["Galvirex.DamageSourceForEnemies"].Instance;
+    plugin.Config.TryGetEntry<bool>("Enemies", "Gilded wurm contact damage sources", out var wurmEntry);
+    Console.WriteLine($"config {wurmEntry.Definition} = {wurmEntry.Value}");
+
+    var enemy = Prefabs.Character("Enemy").GetBody();
+    T Enter<T>(T state) where T : EntityStates.EntityState
+    {
+        enemy.gameObject.AddComponent<EntityStates.EntityStateMachine>().SetState(state);
+        return state;
+    }
+    void Show<T>(string what, Action fire, Func<T, DamageTypeCombo?> damageType)
+    {
+        fire();
+        Console.WriteLine($"{what,-44} {damageType(StandIn.Fired.Last<T>())?.ToString() ?? "no damage type"}");
+    }
+    DamageTypeCombo? Blast(BlastAttack a) => a.damageType;
+    DamageTypeCombo? Overlap(OverlapAttack a) => a.damageType;
+    DamageTypeCombo? Projectile(FireProjectileInfo p) => p.damageTypeOverride;
+
+    var proliferate = Enter(new EntityStates.BigMush.Proliferate());
+    Show<BlastAttack>("Shruum Proliferate blast", proliferate.FireBlastAttack, Blast);
+    Show<OverlapAttack>("Shruum Proliferate head smash", proliferate.FireHeadSmashMeleeAttack, Overlap);
+    Show<FireProjectileInfo>("Shruum Proliferate mush projectile", () => proliferate.FireMushProjectile(new Ray(Vector3.zero, Vector3.up), 1f, 0f, 30f), Projectile);
+    var regrowth = Enter(new EntityStates.BigMush.Regrowth());
+    Show<BlastAttack>("Shruum Regrowth blast", () => regrowth.FireBlastAttack(Vector3.zero), Blast);
+    Show<BlastAttack>("Shruum Regrowth jump attack", regrowth.FireJumpAttack, Blast);
+    Show<BlastAttack>("Shruum Regrowth landing blast", regrowth.FireLandingBlastAttack, Blast);
+    Show<FireProjectileInfo>("Shruum Regrowth mushrum projectile", () => regrowth.FireMushrumProjectiles(1f, 0f, 30f), Projectile);
+    regrowth.mushrumDamageType = DamageTypeCombo.GenericSpecial;
+    Show<FireProjectileInfo>("  ...one the game gave a source", () => regrowth.FireMushrumProjectiles(1f, 0f, 30f), Projectile);
+    Show<BlastAttack>("Shruum SporeCoat blast", Enter(new EntityStates.BigMush.SporeCoat()).FireBlastAttack, Blast);
+    enemy.gameObject.AddComponent<HealthComponent>();
+    Show<DamageInfo>("Mimic DevouredBody damage", Enter(new EntityStates.Mimic.Devour.DevouredBody()).FixedUpdate, d => d.damageType);
+    Show<OverlapAttack>("Mimic Lick", Enter(new EntityStates.Mimic.Monster.Lick()).AuthorityFireAttack, Overlap);
+    var dive = Enter(new EntityStates.Swift.FlyingToDive());
+    Show<OverlapAttack>("Swift dive grab", dive.FixedUpdate, Overlap);
+    Show<BlastAttack>("Swift dive slam", () => dive.ExecuteSlamEffect(Vector3.zero), Blast);
+    Show<DamageInfo>("Swift stuck damage", () => Enter(new EntityStates.Swift.Stuck()), d => d.damageType);
+    Show<OverlapAttack>("Lynx berserker swipe", () => Enter(new EntityStates.Lynx2Monster.TwoSwipes()).HandleSlash("Slash", "Muzzle", "Sword"), Overlap);
+    Show<BlastAttack>("Lynx berserker slam", Enter(new EntityStates.Lynx2Monster.FrenziedUpsetPoundSlamState()).DetonateAuthority, Blast);
+    Show<OverlapAttack>("Lynx ambusher spear strike", Enter(new EntityStates.LynxAmbusher.SpearStrike()).FireSpearStrike, Overlap);
+    Show<OverlapAttack>("Lynx ambusher stationary spear strike", Enter(new EntityStates.LynxAmbusher.SpearStrikeStationary()).FireSpearStrike, Overlap);
+    Show<FireProjectileInfo>("Lynx ambusher hurled spear", Enter(new EntityStates.LynxAmbusher.HunterHurlThrow()).FixedUpdate, Projectile);
+    Show<FireProjectileInfo>("Lynx ghost turret arrow", Enter(new EntityStates.LynxGhostTurret.GhostArrow()).FixedUpdate, Projectile);
+    Show<OverlapAttack>("Lynx pup nibble", Enter(new EntityStates.MiniLynx.Nibble()).AuthorityFireAttack, Overlap);
+    Show<FireProjectileInfo>("Spirit ring of fire", Enter(new EntityStates.SpiritMonster.RingOfFire()).FireProjectile, Projectile);
+    var groundPound = Enter(new EntityStates.Totem.GroundPound());
+    Show<BlastAttack>("Totem ground pound", groundPound.OnHitGround, Blast);
+    Show<FireProjectileInfo>("Totem ground pound landing", groundPound.FireLandingAOEAttackServer, Projectile);
+    Show<FireProjectileInfo>("Totem soul blast", Enter(new EntityStates.Totem.SoulBlast()).FixedUpdate, Projectile);
+    Show<FireProjectileInfo>("Totem sacrifice projectiles", () => Enter(new EntityStates.Totem.SacrificeSuccess()).FireProjectilesAuthority(4), Projectile);
+    var assail = Enter(new EntityStates.ChampRushReaper.AssailState());
+    Show<OverlapAttack>("Anima harvester assail slash", () => assail.FireMeleeSlash("Sword", "Muzzle"), Overlap);
+    Show<FireProjectileInfo>("Anima harvester assail swipe", () => assail.FireSwipeProjectileAuthority(new Ray(Vector3.zero, Vector3.forward), 0f, 0f), Projectile);
+    Show<FireProjectileInfo>("Anima harvester brambles", () => Enter(new EntityStates.ChampRushReaper.FireBrambles()).FireBrambleAuthority(null, Vector3.zero), Projectile);
+    Show<OverlapAttack>("Anima harvester reap", () => Enter(new EntityStates.ChampRushReaper.Reap2()).FireReapOverlapAttack("Scythe"), Overlap);
+    Show<FireProjectileInfo>("Anima harvester haunt cast", Enter(new EntityStates.ChampRushReaper.Haunt4CastEnter()).FixedUpdate, Projectile);
+    Show<FireProjectileInfo>("AugmentedVoidReaver portal bomb", () => Enter(new AugmentedVoidReaver.BetterPortalBomb()).FireBomb(Vector3.one), Projectile);
+
+    Console.WriteLine("the game's content loads:");
+    GameObject Prefab<T>(string key) where T : Component
+    {
+        var prefab = new GameObject(Path.GetFileNameWithoutExtension(key));
+        prefab.AddComponent<T>();
+        StandIn.Assets.Register(key, prefab);
+        return prefab;
+    }
+    var laserWurm = Prefab<ContactDamage>(RoR2BepInExPack.GameAssetPathsBetter.RoR2_DLC4.GildedWurmLaserBody_prefab);
+    var orbWurm = Prefab<ContactDamage>(RoR2BepInExPack.GameAssetPathsBetter.RoR2_DLC4.GildedWurmOrbBody_prefab);
+    Console.WriteLine($"  gilded wurms' contact damage: {laserWurm.GetComponent<ContactDamage>().damageType.damageSource}, {orbWurm.GetComponent<ContactDamage>().damageType.damageSource}");
+    var primaryFamily = new RoR2.Skills.SkillFamily { name = "PolyLemurianPrimaryFamily", variants = new[] { new RoR2.Skills.SkillFamily.Variant { skillName = "Bite" } } };
+    var secondaryFamily = new RoR2.Skills.SkillFamily { name = "PolyLemurianSecondaryFamily", variants = new[] { new RoR2.Skills.SkillFamily.Variant { skillName = "Fireball" } } };
+    StandIn.Assets.Register(RoR2BepInExPack.GameAssetPathsBetter.RoR2_DLC4_ShrineCompulsion.PolyLemurianPrimaryFamily_asset, primaryFamily);
+    Console.WriteLine($"  primary family loaded: primary {primaryFamily.variants[0].skillName}, secondary {secondaryFamily.variants[0].skillName}");
+    StandIn.Assets.Register(RoR2BepInExPack.GameAssetPathsBetter.RoR2_DLC4_ShrineCompulsion.PolyLemurianSecondaryBody_asset, secondaryFamily);
+    Console.WriteLine($"  secondary family loaded too: primary {primaryFamily.variants[0].skillName}, secondary {secondaryFamily.variants[0].skillName}");
+    foreach (var key in new[] {
+        RoR2BepInExPack.GameAssetPathsBetter.RoR2_DLC4.MalachiteEnergyProjectile_prefab,
+        RoR2BepInExPack.GameAssetPathsBetter.RoR2_DLC4_ReaperBoss.ReaperBossAssailSlashProjectile_prefab,
+        RoR2BepInExPack.GameAssetPathsBetter.RoR2_DLC4_ReaperBoss.ReaperBossAssailSlashProjectileRightVariant_prefab,
+        RoR2BepInExPack.GameAssetPathsBetter.RoR2_DLC4.ReaperBossAssailSlashMalachiteProjectile_prefab,
+        RoR2BepInExPack.GameAssetPathsBetter.RoR2_DLC4.ReaperBossAssailSlashMalachiteProjectileRightVariant_prefab,
+        RoR2BepInExPack.GameAssetPathsBetter.RoR2_DLC4_ReaperBoss.SoulStormRecastBossProjectile_prefab,
+        RoR2BepInExPack.GameAssetPathsBetter.RoR2_DLC4_ReaperBoss.BrambleStormSpikeProjectileGround_prefab })
+    {
+        var prefab = Prefab<ProjectileDamage>(key);
+        Console.WriteLine($"  {prefab.name,-52} damage source {prefab.GetComponent<ProjectileDamage>().damageType.damageSource}");
+    }
+}
 
 static void DamageSourceForEquipmentPart()
 {

@@ -144,6 +144,7 @@ namespace RoR2
         public GameObject spikePrefab;
 
         public EquipmentSlot equipmentSlot => GetComponent<EquipmentSlot>();
+        public HealthComponent healthComponent => GetComponent<HealthComponent>();
         public Vector3 corePosition => transform.position;
 
         public void Awake() { }
@@ -210,6 +211,15 @@ namespace RoR2
     }
 
     public class GlobalEventManager : MonoBehaviour { }
+
+    /// <summary>Deals damage to what touches its body.</summary>
+    public class ContactDamage : MonoBehaviour
+    {
+        public float damagePerSecondCoefficient;
+        public DamageTypeCombo damageType;
+    }
+
+    public class ProvidenceController : MonoBehaviour { }
 
     public static class MissileUtils
     {
@@ -368,6 +378,12 @@ namespace RoR2.Projectile
 
         /// <summary>Records the projectile, with the damage type it will deal.</summary>
         public void FireProjectile(FireProjectileInfo fireProjectileInfo) => StandIn.Fired.All.Add(fireProjectileInfo);
+
+        public void FireProjectile(GameObject prefab, Vector3 position, Quaternion rotation, GameObject owner, float damage, float force, bool crit) =>
+            FireProjectile(new FireProjectileInfo { projectilePrefab = prefab, position = position, rotation = rotation, owner = owner, damage = damage, force = force, crit = crit });
+
+        public void FireProjectile(GameObject prefab, Vector3 position, Quaternion rotation, GameObject owner, float damage, float force, bool crit, DamageTypeCombo damageType) =>
+            FireProjectile(new FireProjectileInfo { projectilePrefab = prefab, position = position, rotation = rotation, owner = owner, damage = damage, force = force, crit = crit, damageTypeOverride = damageType });
     }
 }
 
@@ -433,4 +449,22 @@ namespace EntityStates.QuestVolatileBattery
             blastAttack.Fire();
         }
     }
+}
+
+namespace RoR2.Skills
+{
+    public class SkillFamily : UnityEngine.Object
+    {
+        public struct Variant
+        {
+            public string skillName;
+        }
+
+        public Variant[] variants = System.Array.Empty<Variant>();
+    }
+}
+
+namespace RoR2.Items
+{
+    public abstract class BaseItemBodyBehavior : MonoBehaviour { }
 }

@@ -361,6 +361,14 @@ namespace UnityEngine
     }
 
     [Serializable]
+    public struct Ray
+    {
+        public Vector3 origin;
+        public Vector3 direction;
+        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction; }
+    }
+
+    [Serializable]
     public struct Quaternion
     {
         public float x, y, z, w;

@@ -50,11 +50,11 @@ namespace MonoDetour
 
         public MonoDetourManager(string id) => Id = id;
 
-        public MonoDetourHook Hook<TApplier>(MethodBase target, Delegate hook, MonoDetourConfig config = null, bool applyByDefault = true)
+        public MonoDetourHook Hook<TApplier>(MethodBase target, Delegate hook, MonoDetourConfig? config = null, bool applyByDefault = true)
             where TApplier : IMonoDetourHookApplier =>
             Add(target, typeof(TApplier), hook, applyByDefault);
 
-        public MonoDetourHook ILHook(MethodBase target, ILManipulationInfo.Manipulator manipulator, MonoDetourConfig config = null, bool applyByDefault = true) =>
+        public MonoDetourHook ILHook(MethodBase target, ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true) =>
             Add(target, typeof(ILHookDetour), manipulator, applyByDefault);
 
         private MonoDetourHook Add(MethodBase target, Type applier, Delegate hook, bool applyByDefault)

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using UnityEngine;
 using MonoDetour;
+using DetourTypes = MonoDetour.DetourTypes;
 using MonoDetour.HookGen;
 using MonoDetour.Reflection.Unsafe;
 using MonoDetour.Cil;

@@ -5,6 +5,7 @@ using System;
 using System.Reflection;
 using JetBrains.Annotations;
 using MonoDetour;
+using DetourTypes = MonoDetour.DetourTypes;
 using MonoDetour.Cil;
 using MonoDetour.HookGen;
 using MonoDetour.Reflection;

@@ -1,4 +1,5 @@
 using EntityStates.SolusAmalgamator;
+using MonoDetour;
 using MonoDetour.DetourTypes;
 using System;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System;
-using EntityStates.SolusHeart.Underclock;
 using Mono.Cecil.Cil;
 using MonoDetour;
 using MonoDetour.Cil;

@@ -1,5 +1,6 @@
 using EntityStates.BrotherMonster.Weapon;
 using MonoDetour;
+using HookGen = MonoDetour.HookGen;
 using System;
 using System.Reflection;
 namespace Mdh.EntityStates.BrotherMonster.Weapon.FireLunarShards;

@@ -1,4 +1,5 @@
 using EntityStates.IronHauler.Weapon;
+using MonoDetour;
 using MonoDetour.DetourTypes;
 using System;
 
