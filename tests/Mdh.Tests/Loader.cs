@@ -15,7 +15,7 @@ namespace Mdh.Tests;
 /// </summary>
 internal static class Loader
 {
-    internal static readonly string[] Assemblies = { "DamageSourceForEquipment", "ShowBossInventory", "CleanestHud", "DropSourceForItems" };
+    internal static readonly string[] Assemblies = { "DamageSourceForEnemies", "DamageSourceForEquipment", "ShowBossInventory", "CleanestHud", "DropSourceForItems" };
 
     static Loader() => Chainloader.Start(Assemblies.Select(name => Path.Combine(AppContext.BaseDirectory, name + ".dll")));
 
