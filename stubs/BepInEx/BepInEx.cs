@@ -53,7 +53,6 @@ namespace BepInEx
         public BaseUnityPlugin Instance { get; internal set; }
         internal Type Type { get; set; }
 
-        public override string ToString() => $"{Metadata.Name} {Metadata.Version}";
     }
 
     public abstract class BaseUnityPlugin : MonoBehaviour
@@ -203,8 +202,6 @@ namespace BepInEx.Configuration
     {
         public ConfigDefinition Definition { get; protected set; }
         public ConfigDescription Description { get; protected set; }
-        public object DefaultValue { get; protected set; }
-        public abstract object BoxedValue { get; set; }
     }
 
     public sealed class ConfigEntry<T> : ConfigEntryBase
@@ -217,7 +214,6 @@ namespace BepInEx.Configuration
         {
             Definition = definition;
             Description = description;
-            DefaultValue = defaultValue;
             _typedValue = defaultValue;
         }
 
@@ -234,8 +230,6 @@ namespace BepInEx.Configuration
                 SettingChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-
-        public override object BoxedValue { get => Value; set => Value = (T)value; }
     }
 
     /// <summary>

@@ -78,7 +78,6 @@ namespace RoR2
         public GameObject attacker;
         public GameObject inflictor;
         public Vector3 position;
-        public bool crit;
         public DamageTypeCombo damageType;
         public ProcChainMask procChainMask;
     }
@@ -94,7 +93,6 @@ namespace RoR2
     {
         public GameObject owner;
         public Vector3 origin;
-        public Vector3 aimVector;
         public float damage;
         public DamageTypeCombo damageType;
 
@@ -125,7 +123,6 @@ namespace RoR2
     public class OverlapAttack
     {
         public GameObject attacker;
-        public GameObject inflictor;
         public float damage;
         public DamageTypeCombo damageType;
 
@@ -143,7 +140,6 @@ namespace RoR2
         public DamageTrail fireTrail;
         public GameObject spikePrefab;
 
-        public EquipmentSlot equipmentSlot => GetComponent<EquipmentSlot>();
         public HealthComponent healthComponent => GetComponent<HealthComponent>();
         public Vector3 corePosition => transform.position;
 

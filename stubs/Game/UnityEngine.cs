@@ -54,7 +54,6 @@ namespace UnityEngine
         internal readonly List<Component> Components = new();
         private bool _active = true;
 
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name)
         {
@@ -108,7 +107,6 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component GetComponent(Type type) => Components.FirstOrDefault(type.IsInstanceOfType);
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
-        public T[] GetComponents<T>() => Components.OfType<T>().ToArray();
 
         public bool TryGetComponent<T>(out T component)
         {
@@ -161,7 +159,7 @@ namespace UnityEngine
         public T GetComponentInChildren<T>() where T : Component => gameObject.GetComponentInChildren<T>();
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal List<Transform> Children = new();
         private Transform _parent;
@@ -176,7 +174,6 @@ namespace UnityEngine
 
         public Vector3 localPosition { get; set; }
         public Vector3 localScale { get; set; } = Vector3.one;
-        public Quaternion rotation { get; set; } = Quaternion.identity;
 
         public Transform parent
         {
@@ -190,8 +187,6 @@ namespace UnityEngine
             set => localPosition = parent == null ? value : value - parent.position;
         }
 
-        public int childCount => Children.Count;
-        public Vector3 forward => Vector3.forward;
 
         public void SetParent(Transform newParent) => SetParent(newParent, true);
 
@@ -218,14 +213,11 @@ namespace UnityEngine
             }
             return current;
         }
-
-        public IEnumerator GetEnumerator() => Children.ToList().GetEnumerator();
     }
 
     public class RectTransform : Transform
     {
         public Vector2 sizeDelta { get; set; }
-        public Vector2 anchoredPosition { get; set; }
     }
 
     public class Behaviour : Component
@@ -256,8 +248,6 @@ namespace UnityEngine
 
     public sealed class WaitForFixedUpdate : YieldInstruction { }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-
     public sealed class WaitForSeconds : YieldInstruction
     {
         internal readonly float Seconds;
@@ -267,7 +257,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float time { get; internal set; }
-        public static float deltaTime => fixedDeltaTime;
         public static float fixedDeltaTime => 0.02f;
     }
 
@@ -335,7 +324,6 @@ namespace UnityEngine
     {
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
-        public static Vector2 zero => default;
         public override string ToString() => $"({x:0.00}, {y:0.00})";
     }
 
@@ -373,7 +361,6 @@ namespace UnityEngine
     {
         public float x, y, z, w;
         public static Quaternion identity => new() { w = 1 };
-        public static Quaternion LookRotation(Vector3 forward) => identity;
     }
 
     [Serializable]

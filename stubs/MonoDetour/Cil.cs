@@ -207,8 +207,6 @@ namespace MonoDetour.Cil
 
         public Instruction Create(OpCode opCode, MethodBase method) => Instruction.Create(opCode, _body.Import(method));
 
-        public Instruction Create(OpCode opCode, Type type) => Instruction.Create(opCode, _body.Import(type));
-
         /// <summary>
         /// Calls the delegate with the values on the stack as its arguments, leaving its return
         /// value: they are stored in new locals, the delegate is loaded and they are loaded again.
@@ -249,9 +247,6 @@ namespace MonoDetour.Cil
 
         public static bool MatchLdloc(this Instruction instr, int index) =>
             IsLocal(instr, index, Code.Ldloc, Code.Ldloc_S, Code.Ldloc_0, Code.Ldloc_1, Code.Ldloc_2, Code.Ldloc_3);
-
-        public static bool MatchStloc(this Instruction instr, int index) =>
-            IsLocal(instr, index, Code.Stloc, Code.Stloc_S, Code.Stloc_0, Code.Stloc_1, Code.Stloc_2, Code.Stloc_3);
 
         public static bool MatchLdloca(this Instruction instr, int index) => IsLocal(instr, index, Code.Ldloca, Code.Ldloca_S);
 

@@ -22,14 +22,12 @@ namespace MonoDetour
     public class MonoDetourHook
     {
         public MethodBase Target { get; }
-        public MonoDetourManager Owner { get; }
-        public Type ApplierType { get; }
-        public Delegate Hook { get; }
+        internal Type ApplierType { get; }
+        internal Delegate Hook { get; }
         public bool IsApplied { get; private set; }
 
-        internal MonoDetourHook(MonoDetourManager owner, MethodBase target, Type applierType, Delegate hook)
+        internal MonoDetourHook(MethodBase target, Type applierType, Delegate hook)
         {
-            Owner = owner;
             Target = target;
             ApplierType = applierType;
             Hook = hook;
@@ -46,7 +44,6 @@ namespace MonoDetour
     public class MonoDetourManager
     {
         public string Id { get; }
-        public List<MonoDetourHook> Hooks { get; } = new();
 
         public MonoDetourManager(string id) => Id = id;
 
@@ -59,8 +56,7 @@ namespace MonoDetour
 
         private MonoDetourHook Add(MethodBase target, Type applier, Delegate hook, bool applyByDefault)
         {
-            var monoDetourHook = new MonoDetourHook(this, target, applier, hook);
-            Hooks.Add(monoDetourHook);
+            var monoDetourHook = new MonoDetourHook(target, applier, hook);
             if (applyByDefault)
                 monoDetourHook.Apply();
             return monoDetourHook;
