@@ -7,18 +7,11 @@ namespace CleanestHud
         private static ManualLogSource _logSource;
 
         /// <summary>
-        /// Must run before any method below, which all use _logSource.
+        /// Keeps the plug-in's log source for the HUD edits to write to.
         /// </summary>
         internal static void Init(ManualLogSource logSource)
         {
             _logSource = logSource;
         }
-
-        internal static void Debug(object data) => _logSource.LogDebug(data);
-        internal static void Error(object data) => _logSource.LogError(data);
-        internal static void Fatal(object data) => _logSource.LogFatal(data);
-        internal static void Info(object data) => _logSource.LogInfo(data);
-        internal static void Message(object data) => _logSource.LogMessage(data);
-        internal static void Warning(object data) => _logSource.LogWarning(data);
     }
 }
