@@ -46,18 +46,17 @@ namespace MonoDetour
         private static IEnumerable<MonoDetourHook> Of(MethodBase original, Type applier) =>
             _hooks[original].Where(h => h.ApplierType == applier).ToList();
 
-        private static void Prefix(MethodBase __originalMethod, object __instance, object[] __args)
-        {
-            object result = null;
-            foreach (var hook in Of(__originalMethod, typeof(PrefixDetour)))
-                Call(hook, __instance, __args, false, ref result);
-        }
+        private static void Prefix(MethodBase __originalMethod, object __instance, object[] __args) =>
+            CallAll(__originalMethod, typeof(PrefixDetour), __instance, __args);
 
-        private static void Postfix(MethodBase __originalMethod, object __instance, object[] __args)
+        private static void Postfix(MethodBase __originalMethod, object __instance, object[] __args) =>
+            CallAll(__originalMethod, typeof(PostfixDetour), __instance, __args);
+
+        private static void CallAll(MethodBase original, Type applier, object instance, object[] args)
         {
             object result = null;
-            foreach (var hook in Of(__originalMethod, typeof(PostfixDetour)))
-                Call(hook, __instance, __args, false, ref result);
+            foreach (var hook in Of(original, applier))
+                Call(hook, instance, args, false, ref result);
         }
 
         private static void PostfixWithResult(MethodBase __originalMethod, object __instance, object[] __args, ref object __result)
