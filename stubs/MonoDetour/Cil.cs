@@ -37,8 +37,9 @@ namespace MonoDetour.Cil
         {
             _generator = generator;
             Body = new MethodDefinition(original.Name, MethodAttributes.Static, _module.TypeSystem.Void).Body;
-            _originalLocalCount = original.GetMethodBody().LocalVariables.Count;
-            foreach (var local in original.GetMethodBody().LocalVariables)
+            var originalLocals = original.GetMethodBody().LocalVariables;
+            _originalLocalCount = originalLocals.Count;
+            foreach (var local in originalLocals)
                 Body.Variables.Add(new VariableDefinition(Import(local.LocalType)));
         }
 
