@@ -43,9 +43,8 @@ namespace Mdh.RoR2.BrotherUltUtils
         public static MethodBase Target()
         {
             var type = typeof(global::RoR2.BrotherUltUtils);
-            // The type list holds the plain struct types while the target takes them by ref; the
-            // match depends on how reflection treats that difference.
-            MethodInfo? method = type.GetMethod("EvaluatePattern", (BindingFlags)(-1), null, new Type[] { typeof(global::RoR2.BrotherUltPattern), typeof(global::RoR2.BrotherUltUtils.BrotherUltContext) }, null);
+            // The target takes both by ref, so the type list holds their by-ref types.
+            MethodInfo? method = type.GetMethod("EvaluatePattern", (BindingFlags)(-1), null, new Type[] { typeof(global::RoR2.BrotherUltPattern).MakeByRefType(), typeof(global::RoR2.BrotherUltUtils.BrotherUltContext).MakeByRefType() }, null);
             return method is null ? throw new MissingMethodException("RoR2.BrotherUltUtils", "EvaluatePattern") : (MethodBase)method;
         }
     }
