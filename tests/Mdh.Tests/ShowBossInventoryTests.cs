@@ -102,6 +102,12 @@ public class ShowBossInventoryTests
         _bar.currentBossGroup = null;
         _bar.LateUpdate();
         Assert.False(Clone.activeSelf);
+
+        _bar.currentBossGroup = Boss(_syringe);
+        _bar.LateUpdate();
+        _bar.currentBossGroup.combatSquad.membersList.Clear();
+        _bar.LateUpdate();
+        Assert.False(Clone.activeSelf);
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.Linq;
 using MonoDetour;
 using MonoDetour.HookGen;
 using MonoDetour.Cil;
@@ -62,9 +63,9 @@ namespace ShowBossInventory
                         return;
                     }
 
-                    // Only the first squad member's inventory is shown; this indexing throws if
-                    // the squad has no members.
-                    CharacterMaster firstMaster = bossHealthBarController.currentBossGroup.combatSquad.membersList[0];
+                    // Only the first squad member's inventory is shown; a squad with no members
+                    // left has none, and the inventory is hidden.
+                    CharacterMaster firstMaster = bossHealthBarController.currentBossGroup.combatSquad.membersList.FirstOrDefault();
                     if (firstMaster == null)
                     {
                         Log.Debug("first combat squad member is null, hiding inventory");

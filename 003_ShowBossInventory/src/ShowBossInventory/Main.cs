@@ -68,9 +68,9 @@ namespace ShowBossInventory
         }
         internal static bool ShouldInventoryBeShown(Inventory inventory)
         {
-            // The second operand only matters for empty or null inventories, which
-            // InventoryHasAnyRealItems rejects before reading the option.
-            return InventoryHasAnyRealItems(inventory) || ConfigOptions.ShowInventoryWithNoRealItems.Value;
+            // InventoryHasAnyRealItems reads the option itself, after rejecting empty or null
+            // inventories.
+            return InventoryHasAnyRealItems(inventory);
         }
     }
 }
