@@ -119,20 +119,20 @@ static class DLC4
             // later has no effect until the next start, since the prefabs are edited once.
             if (ConfigOptions.WormContactDamageSources.Value)
             {
-                var laserWurmItemLoadHandle = AssetAsyncReferenceManager<GameObject>
+                var laserWurmLoadHandle = AssetAsyncReferenceManager<GameObject>
                     .LoadAsset(_laserGildedWurmBody);
                 // Edits the loaded prefab, so every wurm spawned from it afterwards deals contact
                 // damage tagged as Primary.
-                laserWurmItemLoadHandle.Completed += (handle) =>
+                laserWurmLoadHandle.Completed += (handle) =>
                 {
                     var laserWurm = handle.Result;
                     var contactDamage = laserWurm.GetComponent<ContactDamage>();
                     contactDamage.damageType.damageSource = DamageSource.Primary;
                 };
 
-                var orbWurmItemLoadHandle = AssetAsyncReferenceManager<GameObject>
+                var orbWurmLoadHandle = AssetAsyncReferenceManager<GameObject>
                     .LoadAsset(_orbGildedWurmBody);
-                orbWurmItemLoadHandle.Completed += (handle) =>
+                orbWurmLoadHandle.Completed += (handle) =>
                 {
                     var orbWurm = handle.Result;
                     var contactDamage = orbWurm.GetComponent<ContactDamage>();
@@ -399,11 +399,7 @@ static class DLC4
             }
         }
 
-        /// <summary>
-        /// SoulBlast is listed twice; one attribute would target the same type.
-        /// </summary>
         [MonoDetourTargets(typeof(GroundPound))]
-        [MonoDetourTargets(typeof(SoulBlast))]
         [MonoDetourTargets(typeof(SacrificeSuccess))]
         [MonoDetourTargets(typeof(SoulBlast))]
         static class Totem

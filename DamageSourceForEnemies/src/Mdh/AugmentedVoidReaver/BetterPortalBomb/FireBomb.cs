@@ -46,7 +46,7 @@ namespace Mdh.AugmentedVoidReaver.BetterPortalBomb
             // A flags value of -1 sets every binding bit, so private, static and instance members
             // are all searched.
             MethodInfo? method = type.GetMethod("FireBomb", (BindingFlags)(-1), null, new Type[] { typeof(UnityEngine.Vector3) }, null);
-            return method is null ? throw new MissingMethodException("AugmentedVoidReaver.BetterPortalBomb", "FireBomb") : (MethodBase)method;
+            return method is null ? throw new MissingMethodException("AugmentedVoidReaver.BetterPortalBomb", "FireBomb") : method;
         }
     }
 }

@@ -45,7 +45,7 @@ namespace Mdh.RoR2.BrotherUltUtils
             var type = typeof(global::RoR2.BrotherUltUtils);
             // The target takes both by ref, so the type list holds their by-ref types.
             MethodInfo? method = type.GetMethod("EvaluatePattern", (BindingFlags)(-1), null, new Type[] { typeof(global::RoR2.BrotherUltPattern).MakeByRefType(), typeof(global::RoR2.BrotherUltUtils.BrotherUltContext).MakeByRefType() }, null);
-            return method is null ? throw new MissingMethodException("RoR2.BrotherUltUtils", "EvaluatePattern") : (MethodBase)method;
+            return method is null ? throw new MissingMethodException("RoR2.BrotherUltUtils", "EvaluatePattern") : method;
         }
     }
 }

@@ -44,7 +44,7 @@ namespace Mdh.RoR2.BrotherUltUtils
             var type = typeof(global::RoR2.BrotherUltUtils);
             // A flags value of -1 searches public, private, static and instance members alike.
             MethodInfo? method = type.GetMethod("Init", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
-            return method is null ? throw new MissingMethodException("RoR2.BrotherUltUtils", "Init") : (MethodBase)method;
+            return method is null ? throw new MissingMethodException("RoR2.BrotherUltUtils", "Init") : method;
         }
     }
 }

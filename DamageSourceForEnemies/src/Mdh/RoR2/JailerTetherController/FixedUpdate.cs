@@ -42,7 +42,7 @@ namespace Mdh.RoR2.JailerTetherController
         {
             var type = typeof(global::RoR2.JailerTetherController);
             MethodInfo? method = type.GetMethod("FixedUpdate", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
-            return method is null ? throw new MissingMethodException("RoR2.JailerTetherController", "FixedUpdate") : (MethodBase)method;
+            return method is null ? throw new MissingMethodException("RoR2.JailerTetherController", "FixedUpdate") : method;
         }
     }
 }

@@ -42,7 +42,7 @@ namespace Mdh.RoR2.TitanRockController
         {
             var type = typeof(global::RoR2.TitanRockController);
             MethodInfo? method = type.GetMethod("Fire", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
-            return method is null ? throw new MissingMethodException("RoR2.TitanRockController", "Fire") : (MethodBase)method;
+            return method is null ? throw new MissingMethodException("RoR2.TitanRockController", "Fire") : method;
         }
     }
 }

@@ -45,7 +45,7 @@ namespace Mdh.RoR2.WormBodyPositions2
             // A flags value of -1 searches every member kind, while the type list pins the
             // single-Vector3 overload.
             MethodInfo? method = type.GetMethod("FireImpactBlastAttack", (BindingFlags)(-1), null, new Type[] { typeof(UnityEngine.Vector3) }, null);
-            return method is null ? throw new MissingMethodException("RoR2.WormBodyPositions2", "FireImpactBlastAttack") : (MethodBase)method;
+            return method is null ? throw new MissingMethodException("RoR2.WormBodyPositions2", "FireImpactBlastAttack") : method;
         }
     }
 }

@@ -19,17 +19,16 @@ namespace Mdh.RoR2.WormBodyPositions2;
 internal static class FireMeatballs
 {
     /// <summary>
-    /// Runs the hook before the target; the delegate is cast through object because the hook API
-    /// takes a plain Delegate. With no manager given, the default manager owns the hook.
+    /// Runs the hook before the target. With no manager given, the default manager owns the hook.
     /// </summary>
     public static MonoDetourHook Prefix(PrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null)
     {
-        return (manager ?? DefaultMonoDetourManager.Instance).Hook<PrefixDetour>(Target(), (Delegate)(object)hook, config, applyByDefault);
+        return (manager ?? DefaultMonoDetourManager.Instance).Hook<PrefixDetour>(Target(), hook, config, applyByDefault);
     }
 
     public static MonoDetourHook Postfix(PostfixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null)
     {
-        return (manager ?? DefaultMonoDetourManager.Instance).Hook<PostfixDetour>(Target(), (Delegate)(object)hook, config, applyByDefault);
+        return (manager ?? DefaultMonoDetourManager.Instance).Hook<PostfixDetour>(Target(), hook, config, applyByDefault);
     }
 
     public static MonoDetourHook ILHook(ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null)

@@ -73,8 +73,6 @@ internal static partial class FixedUpdate
     {
         const string ClassName = "EntityStates.GolemMonster.ClapState";
         const string MethodName = "FixedUpdate";
-        // Equal to ClassName and used only as the class name in the exception message.
-        const string TargetType = $"{ClassName}";
 
         // Bound at compile time, so renaming the game type breaks the build, while renaming the
         // method only fails at run time. The global prefix is needed because inside this namespace
@@ -93,7 +91,7 @@ internal static partial class FixedUpdate
         );
 
         // Fail loudly instead of handing a null target to the hook manager.
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }
 
@@ -150,7 +148,6 @@ internal static partial class OnEnter
     {
         const string ClassName = "EntityStates.GolemMonster.ClapState";
         const string MethodName = "OnEnter";
-        const string TargetType = $"{ClassName}";
 
         // Same lookup as FixedUpdate; OnEnter must be declared on ClapState itself.
         var type = typeof(global::EntityStates.GolemMonster.ClapState);
@@ -163,7 +160,7 @@ internal static partial class OnEnter
             null
         );
 
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }
 
@@ -220,7 +217,6 @@ internal static partial class OnExit
     {
         const string ClassName = "EntityStates.GolemMonster.ClapState";
         const string MethodName = "OnExit";
-        const string TargetType = $"{ClassName}";
 
         var type = typeof(global::EntityStates.GolemMonster.ClapState);
 
@@ -232,6 +228,6 @@ internal static partial class OnExit
             null
         );
 
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }

@@ -64,9 +64,8 @@ namespace Mdh.EntityStates.VoidInfestor.Infest
             // case-insensitive, declared on Infest only. [] accepts only the parameterless
             // FixedUpdate.
             var res = type.GetMethod("FixedUpdate", ~BindingFlags.Default, null, [], null);
-            // A missing method throws MissingMethodException with the type and method names; the
-            // MethodBase cast gives both branches one type.
-            return res is null ? throw new MissingMethodException("EntityStates.VoidInfestor.Infest", "FixedUpdate") : (MethodBase)res;
+            // A missing method throws MissingMethodException with the type and method names.
+            return res is null ? throw new MissingMethodException("EntityStates.VoidInfestor.Infest", "FixedUpdate") : res;
         }
     }
 }

@@ -66,9 +66,8 @@ namespace Mdh.EntityStates.VoidInfestor.Infest
             // Every binding flag is set, so the lookup ignores visibility, static or instance and
             // name case, but skips inherited members; the empty type array requires no parameters.
             var res = type.GetMethod("OnEnter", ~BindingFlags.Default, null, [], null);
-            // Null throws with the type and method names; the cast to MethodBase joins the two
-            // branches' types.
-            return res is null ? throw new MissingMethodException("EntityStates.VoidInfestor.Infest", "OnEnter") : (MethodBase)res;
+            // Null throws with the type and method names.
+            return res is null ? throw new MissingMethodException("EntityStates.VoidInfestor.Infest", "OnEnter") : res;
         }
     }
 }

@@ -65,9 +65,8 @@ namespace Mdh.EntityStates.VoidInfestor.Infest
             // All binding flags are on: any visibility, static or instance, name case ignored,
             // declared on Infest itself only. The empty array picks the parameterless overload.
             var res = type.GetMethod("OnExit", ~BindingFlags.Default, null, [], null);
-            // A null result throws naming type and method; the MethodBase cast gives both branches
-            // one type.
-            return res is null ? throw new MissingMethodException("EntityStates.VoidInfestor.Infest", "OnExit") : (MethodBase)res;
+            // A null result throws naming type and method.
+            return res is null ? throw new MissingMethodException("EntityStates.VoidInfestor.Infest", "OnExit") : res;
         }
     }
 }

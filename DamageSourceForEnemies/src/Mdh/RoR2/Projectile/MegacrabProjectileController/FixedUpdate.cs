@@ -45,7 +45,7 @@ namespace Mdh.RoR2.Projectile.MegacrabProjectileController
             // A flags value of -1 includes non-public members, which Unity message methods often
             // are.
             MethodInfo? method = type.GetMethod("FixedUpdate", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
-            return method is null ? throw new MissingMethodException("RoR2.Projectile.MegacrabProjectileController", "FixedUpdate") : (MethodBase)method;
+            return method is null ? throw new MissingMethodException("RoR2.Projectile.MegacrabProjectileController", "FixedUpdate") : method;
         }
     }
 }

@@ -46,7 +46,7 @@ namespace Mdh.RoR2.Projectile.ProjectileFireChildren
         {
             var type = typeof(global::RoR2.Projectile.ProjectileFireChildren);
             MethodInfo? method = type.GetMethod("FireChild", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
-            return method is null ? throw new MissingMethodException("RoR2.Projectile.ProjectileFireChildren", "FireChild") : (MethodBase)method;
+            return method is null ? throw new MissingMethodException("RoR2.Projectile.ProjectileFireChildren", "FireChild") : method;
         }
     }
 }

@@ -74,8 +74,6 @@ internal static partial class FixedUpdate
     {
         const string ClassName = "EntityStates.ClayBruiser.Weapon.MinigunFire";
         const string MethodName = "FixedUpdate";
-        // Equal to ClassName and used only as the type name in the exception.
-        const string TargetType = $"{ClassName}";
 
         // The global prefix is needed because EntityStates and MinigunFire would otherwise name
         // namespaces under Mdh. The type is checked at compile time; the method name only at run
@@ -94,7 +92,7 @@ internal static partial class FixedUpdate
         );
 
         // A null lookup result becomes an exception, so no hook is built on a null target.
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }
 
@@ -151,7 +149,6 @@ internal static partial class OnEnter
     {
         const string ClassName = "EntityStates.ClayBruiser.Weapon.MinigunFire";
         const string MethodName = "OnEnter";
-        const string TargetType = $"{ClassName}";
 
         // OnEnter resolves the same way and must be declared on MinigunFire.
         var type = typeof(global::EntityStates.ClayBruiser.Weapon.MinigunFire);
@@ -164,7 +161,7 @@ internal static partial class OnEnter
             null
         );
 
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }
 
@@ -225,7 +222,6 @@ internal static partial class OnFireAuthority
     {
         const string ClassName = "EntityStates.ClayBruiser.Weapon.MinigunFire";
         const string MethodName = "OnFireAuthority";
-        const string TargetType = $"{ClassName}";
 
         var type = typeof(global::EntityStates.ClayBruiser.Weapon.MinigunFire);
 
@@ -241,7 +237,7 @@ internal static partial class OnFireAuthority
 
         // Hooking OnFireAuthority therefore fails at setup when the method is absent, rather than
         // silently.
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }
 
@@ -298,7 +294,6 @@ internal static partial class OnExit
     {
         const string ClassName = "EntityStates.ClayBruiser.Weapon.MinigunFire";
         const string MethodName = "OnExit";
-        const string TargetType = $"{ClassName}";
 
         // OnExit likewise needs its own declaration on MinigunFire.
         var type = typeof(global::EntityStates.ClayBruiser.Weapon.MinigunFire);
@@ -311,6 +306,6 @@ internal static partial class OnExit
             null
         );
 
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }

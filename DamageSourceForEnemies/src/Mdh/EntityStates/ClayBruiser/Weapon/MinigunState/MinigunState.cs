@@ -78,7 +78,6 @@ internal static partial class FixedUpdate
         const string ClassName = "EntityStates.ClayBruiser.Weapon.MinigunState";
         const string MethodName = "FixedUpdate";
         // A constant interpolation equal to ClassName; only the exception message uses it.
-        const string TargetType = $"{ClassName}";
 
         // Compile-time binding means a renamed class fails the build, while a renamed method
         // throws at run time. The global prefix stops EntityStates and MinigunState from resolving
@@ -97,7 +96,7 @@ internal static partial class FixedUpdate
         );
 
         // Throw rather than let a null target reach Hook or ILHook.
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }
 
@@ -154,7 +153,6 @@ internal static partial class OnEnter
     {
         const string ClassName = "EntityStates.ClayBruiser.Weapon.MinigunState";
         const string MethodName = "OnEnter";
-        const string TargetType = $"{ClassName}";
 
         // OnEnter is looked up the same way and must be declared on MinigunState.
         var type = typeof(global::EntityStates.ClayBruiser.Weapon.MinigunState);
@@ -167,7 +165,7 @@ internal static partial class OnEnter
             null
         );
 
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }
 
@@ -224,7 +222,6 @@ internal static partial class OnExit
     {
         const string ClassName = "EntityStates.ClayBruiser.Weapon.MinigunState";
         const string MethodName = "OnExit";
-        const string TargetType = $"{ClassName}";
 
         // Likewise OnExit: declared on MinigunState, with no parameters.
         var type = typeof(global::EntityStates.ClayBruiser.Weapon.MinigunState);
@@ -237,6 +234,6 @@ internal static partial class OnExit
             null
         );
 
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }

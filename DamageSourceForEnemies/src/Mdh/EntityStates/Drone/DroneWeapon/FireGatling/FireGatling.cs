@@ -77,7 +77,6 @@ internal static partial class FixedUpdate
     {
         const string ClassName = "EntityStates.Drone.DroneWeapon.FireGatling";
         const string MethodName = "FixedUpdate";
-        const string TargetType = $"{ClassName}";
 
         // The global prefix escapes this namespace, where EntityStates and FireGatling would name
         // Mdh namespaces. A renamed type breaks compilation; a renamed method fails only here at
@@ -96,7 +95,7 @@ internal static partial class FixedUpdate
         );
 
         // Without this, a null result would reach the manager as the hook target.
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }
 
@@ -153,7 +152,6 @@ internal static partial class OnEnter
     {
         const string ClassName = "EntityStates.Drone.DroneWeapon.FireGatling";
         const string MethodName = "OnEnter";
-        const string TargetType = $"{ClassName}";
 
         // OnEnter and OnExit follow the same rule: each must be declared on FireGatling with no
         // parameters.
@@ -167,7 +165,7 @@ internal static partial class OnEnter
             null
         );
 
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }
 
@@ -224,7 +222,6 @@ internal static partial class OnExit
     {
         const string ClassName = "EntityStates.Drone.DroneWeapon.FireGatling";
         const string MethodName = "OnExit";
-        const string TargetType = $"{ClassName}";
 
         var type = typeof(global::EntityStates.Drone.DroneWeapon.FireGatling);
 
@@ -236,6 +233,6 @@ internal static partial class OnExit
             null
         );
 
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }

@@ -66,9 +66,8 @@ namespace Mdh.EntityStates.MajorConstruct.Weapon.FireLaser
             // ~BindingFlags.Default sets every flag, so the lookup ignores visibility, static or
             // instance and name case, but excludes inherited methods; [] means no parameters.
             var res = type.GetMethod("FixedUpdate", ~BindingFlags.Default, null, [], null);
-            // The MethodBase cast gives both branches one type; null throws naming type and
-            // method.
-            return res is null ? throw new MissingMethodException("EntityStates.MajorConstruct.Weapon.FireLaser", "FixedUpdate") : (MethodBase)res;
+            // Null throws naming type and method.
+            return res is null ? throw new MissingMethodException("EntityStates.MajorConstruct.Weapon.FireLaser", "FixedUpdate") : res;
         }
     }
 }

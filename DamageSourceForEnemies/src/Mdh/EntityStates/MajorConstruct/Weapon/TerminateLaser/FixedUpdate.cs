@@ -66,7 +66,7 @@ namespace Mdh.EntityStates.MajorConstruct.Weapon.TerminateLaser
             // parameters.
             var res = type.GetMethod("FixedUpdate", ~BindingFlags.Default, null, [], null);
             // A null lookup throws MissingMethodException naming type and method.
-            return res is null ? throw new MissingMethodException("EntityStates.MajorConstruct.Weapon.TerminateLaser", "FixedUpdate") : (MethodBase)res;
+            return res is null ? throw new MissingMethodException("EntityStates.MajorConstruct.Weapon.TerminateLaser", "FixedUpdate") : res;
         }
     }
 }

@@ -68,7 +68,7 @@ namespace Mdh.EntityStates.MajorConstruct.Weapon.TerminateLaser
             // parameters.
             var res = type.GetMethod("OnEnter", ~BindingFlags.Default, null, [], null);
             // A null lookup throws, naming the type and method.
-            return res is null ? throw new MissingMethodException("EntityStates.MajorConstruct.Weapon.TerminateLaser", "OnEnter") : (MethodBase)res;
+            return res is null ? throw new MissingMethodException("EntityStates.MajorConstruct.Weapon.TerminateLaser", "OnEnter") : res;
         }
     }
 }

@@ -71,7 +71,6 @@ internal static partial class FixedUpdate
         // The name serves only the exception message; the type itself comes from typeof below.
         const string ClassName = "EntityStates.Treebot.Weapon.FireSonicBoom";
         const string MethodName = "FixedUpdate";
-        const string TargetType = $"{ClassName}";
 
         // global is required because inside this namespace EntityStates and FireSonicBoom resolve
         // to Mdh namespaces.
@@ -88,7 +87,7 @@ internal static partial class FixedUpdate
         );
 
         // Throw instead of returning null, so hooking cannot proceed without a target.
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }
 
@@ -145,7 +144,6 @@ internal static partial class OnEnter
     {
         const string ClassName = "EntityStates.Treebot.Weapon.FireSonicBoom";
         const string MethodName = "OnEnter";
-        const string TargetType = $"{ClassName}";
 
         // Same declared-only, parameterless lookup as FixedUpdate.
         var type = typeof(global::EntityStates.Treebot.Weapon.FireSonicBoom);
@@ -158,6 +156,6 @@ internal static partial class OnEnter
             null
         );
 
-        return methodInfo ?? throw new MissingMethodException(TargetType, MethodName);
+        return methodInfo ?? throw new MissingMethodException(ClassName, MethodName);
     }
 }

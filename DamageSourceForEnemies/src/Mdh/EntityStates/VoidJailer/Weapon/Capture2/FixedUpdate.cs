@@ -66,7 +66,7 @@ namespace Mdh.EntityStates.VoidJailer.Weapon.Capture2
             // no parameters.
             var res = type.GetMethod("FixedUpdate", ~BindingFlags.Default, null, [], null);
             // A null result throws, naming the type and the method.
-            return res is null ? throw new MissingMethodException("EntityStates.VoidJailer.Weapon.Capture2", "FixedUpdate") : (MethodBase)res;
+            return res is null ? throw new MissingMethodException("EntityStates.VoidJailer.Weapon.Capture2", "FixedUpdate") : res;
         }
     }
 }

@@ -67,7 +67,7 @@ namespace Mdh.EntityStates.VoidJailer.Weapon.Capture2
             // match ignores case, and inherited methods are excluded. The empty array picks the
             // zero-parameter overload.
             var res = type.GetMethod("OnEnter", ~BindingFlags.Default, null, [], null);
-            return res is null ? throw new MissingMethodException("EntityStates.VoidJailer.Weapon.Capture2", "OnEnter") : (MethodBase)res;
+            return res is null ? throw new MissingMethodException("EntityStates.VoidJailer.Weapon.Capture2", "OnEnter") : res;
         }
     }
 }

@@ -64,9 +64,8 @@ namespace Mdh.EntityStates.VoidMegaCrab.BackWeapon.FireVoidMissiles
             // ~BindingFlags.Default turns on every flag: public and non-public, static and
             // instance, case-insensitive names, and only members declared on this type itself.
             var res = type.GetMethod("FireMissile", ~BindingFlags.Default, null, [], null);
-            // A null result throws MissingMethodException with the type and method names; the
-            // MethodBase cast gives both branches one type.
-            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.BackWeapon.FireVoidMissiles", "FireMissile") : (MethodBase)res;
+            // A null result throws MissingMethodException with the type and method names.
+            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.BackWeapon.FireVoidMissiles", "FireMissile") : res;
         }
     }
 }

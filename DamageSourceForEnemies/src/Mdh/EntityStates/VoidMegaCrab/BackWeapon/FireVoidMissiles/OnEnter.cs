@@ -64,9 +64,8 @@ namespace Mdh.EntityStates.VoidMegaCrab.BackWeapon.FireVoidMissiles
             // name case ignored, and only methods declared on this type itself. The empty type
             // array picks the overload with no parameters.
             var res = type.GetMethod("OnEnter", ~BindingFlags.Default, null, [], null);
-            // The cast to MethodBase gives both branches one type; a null lookup throws, naming
-            // the type and method.
-            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.BackWeapon.FireVoidMissiles", "OnEnter") : (MethodBase)res;
+            // A null lookup throws, naming the type and method.
+            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.BackWeapon.FireVoidMissiles", "OnEnter") : res;
         }
     }
 }

@@ -66,9 +66,8 @@ namespace Mdh.EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase
             // Inverting BindingFlags.Default, which is zero, sets every flag, including IgnoreCase
             // and DeclaredOnly, so inherited FireProjectile methods are not found.
             var res = type.GetMethod("FireProjectile", ~BindingFlags.Default, null, [], null);
-            // The cast to MethodBase lets both branches share a type; null throws
-            // MissingMethodException naming type and method.
-            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase", "FireProjectile") : (MethodBase)res;
+            // Null throws MissingMethodException naming type and method.
+            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase", "FireProjectile") : res;
         }
     }
 }

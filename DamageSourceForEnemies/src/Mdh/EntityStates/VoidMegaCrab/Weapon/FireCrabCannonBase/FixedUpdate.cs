@@ -67,7 +67,7 @@ namespace Mdh.EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase
             // is ignored, and inherited methods are excluded; [] demands zero parameters.
             var res = type.GetMethod("FixedUpdate", ~BindingFlags.Default, null, [], null);
             // A null lookup throws, naming the type and method.
-            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase", "FixedUpdate") : (MethodBase)res;
+            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase", "FixedUpdate") : res;
         }
     }
 }

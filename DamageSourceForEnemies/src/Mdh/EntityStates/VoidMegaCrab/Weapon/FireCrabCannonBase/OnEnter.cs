@@ -67,7 +67,7 @@ namespace Mdh.EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase
             // ~BindingFlags.Default sets all flags: any visibility, static or instance, name case
             // ignored, declared on this type only. The empty array requires no parameters.
             var res = type.GetMethod("OnEnter", ~BindingFlags.Default, null, [], null);
-            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase", "OnEnter") : (MethodBase)res;
+            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase", "OnEnter") : res;
         }
     }
 }

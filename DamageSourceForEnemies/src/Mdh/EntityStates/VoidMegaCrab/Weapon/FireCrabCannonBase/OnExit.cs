@@ -67,9 +67,8 @@ namespace Mdh.EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase
             // name, own declarations only. The empty type array selects the parameterless
             // overload.
             var res = type.GetMethod("OnExit", ~BindingFlags.Default, null, [], null);
-            // A null lookup throws with the type and method names; the MethodBase cast unifies the
-            // branches.
-            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase", "OnExit") : (MethodBase)res;
+            // A null lookup throws with the type and method names.
+            return res is null ? throw new MissingMethodException("EntityStates.VoidMegaCrab.Weapon.FireCrabCannonBase", "OnExit") : res;
         }
     }
 }

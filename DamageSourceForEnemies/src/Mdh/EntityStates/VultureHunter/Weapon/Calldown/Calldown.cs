@@ -18,13 +18,13 @@ namespace Mdh.EntityStates.VultureHunter.Weapon.Calldown
         public delegate void PrefixSignature(global::EntityStates.VultureHunter.Weapon.Calldown self);
         public static MonoDetourHook Prefix(PrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null)
         {
-            return (manager ?? DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PrefixDetour>(Target(), (System.Delegate)hook, config, applyByDefault);
+            return (manager ?? DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PrefixDetour>(Target(), hook, config, applyByDefault);
         }
 
         public delegate void PostfixSignature(global::EntityStates.VultureHunter.Weapon.Calldown self);
         public static MonoDetourHook Postfix(PostfixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null)
         {
-            return (manager ?? DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PostfixDetour>(Target(), (System.Delegate)hook, config, applyByDefault);
+            return (manager ?? DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PostfixDetour>(Target(), hook, config, applyByDefault);
         }
 
         public static MonoDetourHook ILHook(MonoDetour.Cil.ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null)
@@ -59,13 +59,13 @@ namespace Mdh.EntityStates.VultureHunter.Weapon.Calldown
         public delegate void PrefixSignature(global::EntityStates.VultureHunter.Weapon.Calldown self);
         public static MonoDetourHook Prefix(PrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null)
         {
-            return (manager ?? DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PrefixDetour>(Target(), (System.Delegate)hook, config, applyByDefault);
+            return (manager ?? DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PrefixDetour>(Target(), hook, config, applyByDefault);
         }
 
         public delegate void PostfixSignature(global::EntityStates.VultureHunter.Weapon.Calldown self);
         public static MonoDetourHook Postfix(PostfixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null)
         {
-            return (manager ?? DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PostfixDetour>(Target(), (System.Delegate)hook, config, applyByDefault);
+            return (manager ?? DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PostfixDetour>(Target(), hook, config, applyByDefault);
         }
 
         public static MonoDetourHook ILHook(MonoDetour.Cil.ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null)
@@ -100,13 +100,13 @@ namespace Mdh.EntityStates.VultureHunter.Weapon.Calldown
         public delegate void PrefixSignature(global::EntityStates.VultureHunter.Weapon.Calldown self, ref UnityEngine.Vector3 position);
         public static MonoDetourHook Prefix(PrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null)
         {
-            return (manager ?? DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PrefixDetour>(Target(), (System.Delegate)hook, config, applyByDefault);
+            return (manager ?? DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PrefixDetour>(Target(), hook, config, applyByDefault);
         }
 
         public delegate void PostfixSignature(global::EntityStates.VultureHunter.Weapon.Calldown self, ref UnityEngine.Vector3 position);
         public static MonoDetourHook Postfix(PostfixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null)
         {
-            return (manager ?? DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PostfixDetour>(Target(), (System.Delegate)hook, config, applyByDefault);
+            return (manager ?? DefaultMonoDetourManager.Instance).Hook<MonoDetour.DetourTypes.PostfixDetour>(Target(), hook, config, applyByDefault);
         }
 
         public static MonoDetourHook ILHook(MonoDetour.Cil.ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null)
