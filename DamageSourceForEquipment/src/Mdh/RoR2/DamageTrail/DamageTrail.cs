@@ -1,8 +1,6 @@
-// In "Mdh\RoR2\CharacterBody\CharacterBody.cs"
-
 using System;
 using Mdh;
-using Mdh.RoR2.CharacterBody;
+using Mdh.RoR2.DamageTrail;
 using MonoDetour;
 using MonoDetour.HookGen;
 using MonoDetour.DetourTypes;
@@ -12,34 +10,35 @@ using R2API;
 using RoR2;
 using UnityEngine;
 
-namespace Mdh.RoR2.CharacterBody;
+namespace Mdh.RoR2.DamageTrail;
 
 /// <summary>
-/// Class names mirror the hooked method names, so Awake and Init here are distinct from same-named
-/// classes in the other RoR2 namespaces.
+/// Hooks the Awake declared on DamageTrail. The same pattern repeats for OnDisable, DoDamage,
+/// MyFixedUpdate and the static Init.
 /// </summary>
 static class Awake
 {
 	/// <summary>
-	/// Prefix runs before the original Awake body and Postfix after it. ILHook instead rewrites the
-	/// method's IL through the manipulator.
+	/// Passing a manager groups this hook with others under that manager. A null manager uses the
+	/// shared default instance.
 	/// </summary>
 	public static MonoDetourHook Prefix(PrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).Hook<PrefixDetour>(Target(), hook, config, applyByDefault);
 	public static MonoDetourHook Postfix(PostfixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).Hook<PostfixDetour>(Target(), hook, config, applyByDefault);
 	public static MonoDetourHook ILHook(ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).ILHook(Target(), manipulator, config, applyByDefault);
 	public static System.Reflection.MethodBase Target()
 	{
-		var t_RoR2_CharacterBody = typeof(global::RoR2.CharacterBody);
+		var t_RoR2_DamageTrail = typeof(global::RoR2.DamageTrail);
 
-		// Only CharacterBody's own declared methods are searched, because the all-flags value
-		// includes DeclaredOnly. An Awake declared only on a base class does not match.
-		var m = t_RoR2_CharacterBody.GetMethod("Awake", (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
-		return m ?? throw new MissingMethodException("RoR2.CharacterBody", "Awake");
+		var m = t_RoR2_DamageTrail.GetMethod("Awake", (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
+		return m ?? throw new MissingMethodException("RoR2.DamageTrail", "Awake");
 	}
-	public delegate void PrefixSignature(global::RoR2.CharacterBody self);
-	public delegate void PostfixSignature(global::RoR2.CharacterBody self);
+	public delegate void PrefixSignature(global::RoR2.DamageTrail self);
+	public delegate void PostfixSignature(global::RoR2.DamageTrail self);
 }
 
+/// <summary>
+/// Prefix and Postfix share one signature here, and both receive the trail being disabled.
+/// </summary>
 static class OnDisable
 {
 	public static MonoDetourHook Prefix(PrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).Hook<PrefixDetour>(Target(), hook, config, applyByDefault);
@@ -47,65 +46,68 @@ static class OnDisable
 	public static MonoDetourHook ILHook(ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).ILHook(Target(), manipulator, config, applyByDefault);
 	public static System.Reflection.MethodBase Target()
 	{
-		var t_RoR2_CharacterBody = typeof(global::RoR2.CharacterBody);
+		var t_RoR2_DamageTrail = typeof(global::RoR2.DamageTrail);
 
-		var m = t_RoR2_CharacterBody.GetMethod("OnDisable", (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
-		// OnDisable is matched by name with no parameters, and a Postfix here runs after the
-		// original body.
-		return m ?? throw new MissingMethodException("RoR2.CharacterBody", "OnDisable");
+		var m = t_RoR2_DamageTrail.GetMethod("OnDisable", (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
+		return m ?? throw new MissingMethodException("RoR2.DamageTrail", "OnDisable");
 	}
-	public delegate void PrefixSignature(global::RoR2.CharacterBody self);
-	public delegate void PostfixSignature(global::RoR2.CharacterBody self);
-}
-
-static class UpdateFireTrail
-{
-	public static MonoDetourHook Prefix(PrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).Hook<PrefixDetour>(Target(), hook, config, applyByDefault);
-	public static MonoDetourHook Postfix(PostfixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).Hook<PostfixDetour>(Target(), hook, config, applyByDefault);
-	/// <summary>
-	/// The manipulator edits the IL of the method body when the hook is applied, not on each call
-	/// of UpdateFireTrail.
-	/// </summary>
-	public static MonoDetourHook ILHook(ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).ILHook(Target(), manipulator, config, applyByDefault);
-	public static System.Reflection.MethodBase Target()
-	{
-		var t_RoR2_CharacterBody = typeof(global::RoR2.CharacterBody);
-
-		var m = t_RoR2_CharacterBody.GetMethod("UpdateFireTrail", (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
-		return m ?? throw new MissingMethodException("RoR2.CharacterBody", "UpdateFireTrail");
-	}
-	public delegate void PrefixSignature(global::RoR2.CharacterBody self);
-	public delegate void PostfixSignature(global::RoR2.CharacterBody self);
+	public delegate void PrefixSignature(global::RoR2.DamageTrail self);
+	public delegate void PostfixSignature(global::RoR2.DamageTrail self);
 }
 
 /// <summary>
-/// UpdateAffixPoison is looked up by its single float parameter. If the game adds or changes
-/// parameters, Target throws MissingMethodException.
+/// DoDamage takes one float, so the lookup names typeof(Single). The ref float in the delegates
+/// must stay at the same position.
 /// </summary>
-static class UpdateAffixPoison
+static class DoDamage
 {
 	public static MonoDetourHook Prefix(PrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).Hook<PrefixDetour>(Target(), hook, config, applyByDefault);
 	public static MonoDetourHook Postfix(PostfixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).Hook<PostfixDetour>(Target(), hook, config, applyByDefault);
 	public static MonoDetourHook ILHook(ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).ILHook(Target(), manipulator, config, applyByDefault);
 	public static System.Reflection.MethodBase Target()
 	{
-		var t_RoR2_CharacterBody = typeof(global::RoR2.CharacterBody);
+		var t_RoR2_DamageTrail = typeof(global::RoR2.DamageTrail);
 
-		// typeof(Single) is the same type as the float in the delegates below, and the two must
-		// stay in step.
-		var m = t_RoR2_CharacterBody.GetMethod("UpdateAffixPoison", (System.Reflection.BindingFlags)(-1), null, new Type[] { typeof(Single) }, null);
-		return m ?? throw new MissingMethodException("RoR2.CharacterBody", "UpdateAffixPoison");
+		var m = t_RoR2_DamageTrail.GetMethod("DoDamage", (System.Reflection.BindingFlags)(-1), null, new Type[] { typeof(Single) }, null);
+		return m ?? throw new MissingMethodException("RoR2.DamageTrail", "DoDamage");
 	}
 	/// <summary>
-	/// deltaTime is passed by ref, so a prefix that changes it alters the time step the original
-	/// uses for this call.
+	/// damageInterval is passed by ref, so a prefix that changes it changes the value the original
+	/// DoDamage reads for this call.
 	/// </summary>
-	public delegate void PrefixSignature(global::RoR2.CharacterBody self, ref float deltaTime);
-	public delegate void PostfixSignature(global::RoR2.CharacterBody self, ref float deltaTime);
+	public delegate void PrefixSignature(global::RoR2.DamageTrail self, ref float damageInterval);
+	public delegate void PostfixSignature(global::RoR2.DamageTrail self, ref float damageInterval);
 }
 
 /// <summary>
-/// Init is static and parameterless, so its delegates have no self argument.
+/// MyFixedUpdate is found by its own name and one float argument, not under Unity's FixedUpdate
+/// name.
+/// </summary>
+static class MyFixedUpdate
+{
+	public static MonoDetourHook Prefix(PrefixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).Hook<PrefixDetour>(Target(), hook, config, applyByDefault);
+	public static MonoDetourHook Postfix(PostfixSignature hook, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).Hook<PostfixDetour>(Target(), hook, config, applyByDefault);
+	public static MonoDetourHook ILHook(ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).ILHook(Target(), manipulator, config, applyByDefault);
+	public static System.Reflection.MethodBase Target()
+	{
+		var t_RoR2_DamageTrail = typeof(global::RoR2.DamageTrail);
+
+		// Lookup by exact parameter list means an overload with a different list is never chosen,
+		// even if it shares the name.
+		var m = t_RoR2_DamageTrail.GetMethod("MyFixedUpdate", (System.Reflection.BindingFlags)(-1), null, new Type[] { typeof(Single) }, null);
+		return m ?? throw new MissingMethodException("RoR2.DamageTrail", "MyFixedUpdate");
+	}
+	/// <summary>
+	/// deltaTime is passed by ref. A prefix altering it changes the step the original applies, and
+	/// only for this call, since the value is passed per call.
+	/// </summary>
+	public delegate void PrefixSignature(global::RoR2.DamageTrail self, ref float deltaTime);
+	public delegate void PostfixSignature(global::RoR2.DamageTrail self, ref float deltaTime);
+}
+
+/// <summary>
+/// Init is static with no self. The empty parameter lists of the delegates must match the empty
+/// type array.
 /// </summary>
 static class Init
 {
@@ -114,10 +116,12 @@ static class Init
 	public static MonoDetourHook ILHook(ILManipulationInfo.Manipulator manipulator, MonoDetourConfig? config = null, bool applyByDefault = true, MonoDetourManager? manager = null) => (manager ?? DefaultMonoDetourManager.Instance).ILHook(Target(), manipulator, config, applyByDefault);
 	public static System.Reflection.MethodBase Target()
 	{
-		var t_RoR2_CharacterBody = typeof(global::RoR2.CharacterBody);
+		var t_RoR2_DamageTrail = typeof(global::RoR2.DamageTrail);
 
-		var m = t_RoR2_CharacterBody.GetMethod("Init", (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
-		return m ?? throw new MissingMethodException("RoR2.CharacterBody", "Init");
+		var m = t_RoR2_DamageTrail.GetMethod("Init", (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
+		// The exception names both type and member, so a failed lookup shows which game method
+		// went missing.
+		return m ?? throw new MissingMethodException("RoR2.DamageTrail", "Init");
 	}
 	public delegate void PrefixSignature();
 	public delegate void PostfixSignature();

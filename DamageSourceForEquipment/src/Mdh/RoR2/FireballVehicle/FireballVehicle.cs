@@ -1,5 +1,3 @@
-// In "Mdh\RoR2\FireballVehicle\FireballVehicle.cs"
-
 using System;
 using Mdh;
 using Mdh.RoR2.FireballVehicle;

@@ -1,5 +1,3 @@
-// In "Mdh\RoR2\AffixAurelioniteBehavior\AffixAurelioniteBehavior.cs"
-
 using System;
 using Mdh;
 using Mdh.RoR2.AffixAurelioniteBehavior;
