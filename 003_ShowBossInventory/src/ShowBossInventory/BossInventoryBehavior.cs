@@ -74,9 +74,7 @@ namespace ShowBossInventory
                     }
 
                     Log.Debug("FIRST TIME setting inventory for " + firstMaster.name);
-                    // The null checks here always pass because of the early returns above, so the
-                    // shown state follows isBossBarEnabled alone.
-                    SetInventoryToNeededVisibility(firstMaster.inventory, (bossHealthBarController.currentBossGroup != null && firstMaster != null) && isBossBarEnabled);
+                    SetInventoryToNeededVisibility(firstMaster.inventory, isBossBarEnabled);
                 })
             );
         }
@@ -115,7 +113,7 @@ namespace ShowBossInventory
         /// </summary>
         static void OnInventoryChanged(ItemInventoryDisplay self)
         {
-            if (self.name == "BossItemInventory")
+            if (self.name == Main.BossInventoryName)
             {
                 SetInventoryToNeededVisibility(self.inventory, Main.ShouldInventoryBeShown(self.inventory));
             }

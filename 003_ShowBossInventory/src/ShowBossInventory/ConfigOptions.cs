@@ -26,7 +26,7 @@ namespace ShowBossInventory
             canvasGroup.alpha = InventoryTransparency.Value;
         }
 
-        private static void ShowInventoryDespiteNoRealItems_SettingChanged(object sender, System.EventArgs e)
+        private static void ShowInventoryWithNoRealItems_SettingChanged(object sender, System.EventArgs e)
         {
             // Changes made before the clone is subscribed to a body and inventory are ignored; the
             // next inventory update applies the setting.
@@ -58,7 +58,7 @@ namespace ShowBossInventory
             HideInventoryWhenTabMenuOpened = config.BindOption(_sectionName, "Hide inventory while the tab menu is open", "The tab menu inventory overlaps with the boss inventory, so it's best to leave this on unless you're trying to hover over any items a boss has.", true);
 
             ShowInventoryWithNoRealItems = config.BindOption(_sectionName, "Show boss inventory even if there is only hidden/no tier items", "Enemies sometimes get some hidden items and/or some no tier items that you're not meant to see. Enable this if you want to see the inventory when those types of items are the only ones a boss has.", false);
-            ShowInventoryWithNoRealItems.SettingChanged += ShowInventoryDespiteNoRealItems_SettingChanged;
+            ShowInventoryWithNoRealItems.SettingChanged += ShowInventoryWithNoRealItems_SettingChanged;
         }
 
         internal static void BindAllConfigOptions(ConfigFile config)

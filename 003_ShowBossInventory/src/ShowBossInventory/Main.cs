@@ -15,10 +15,6 @@ namespace ShowBossInventory
     /// </summary>
     internal static class Main
     {
-        /// <summary>
-        /// This value must match the name checked in OnInventoryChanged, which compares against the
-        /// literal.
-        /// </summary>
         internal const string BossInventoryName = "BossItemInventory"; //Compare (GameObject/Object).name with this to check whether an inventory is the boss inventory
 
         internal static HUD HUD;
@@ -48,7 +44,7 @@ namespace ShowBossInventory
             if (inventory == null) return false;
             // An empty inventory is never shown, even when ShowInventoryWithNoRealItems is on.
             if (inventory.GetTotalItemCount() < 1) return false;
-            if (ConfigOptions.ShowInventoryWithNoRealItems.Value == true) return true;
+            if (ConfigOptions.ShowInventoryWithNoRealItems.Value) return true;
 
             foreach (ItemIndex itemIndex in inventory.itemAcquisitionOrder)
             {

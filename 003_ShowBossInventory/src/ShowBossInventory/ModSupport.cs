@@ -10,7 +10,7 @@ namespace ShowBossInventory
             /// <summary>
             /// The plugin lookup runs once and the result is cached for the rest of the session.
             /// </summary>
-            internal static bool ModIsRunning => (bool)(_modexists ?? (_modexists = Chainloader.PluginInfos.ContainsKey("Galvirex.CleanestHud")));
+            internal static bool ModIsRunning => _modexists ??= Chainloader.PluginInfos.ContainsKey("Galvirex.CleanestHud");
         }
     }
 }

@@ -72,10 +72,9 @@ internal static class SetupInventory
         // the health bar are kept.
         Main.InventoryClone.transform.position = new Vector3(0, healthBarContainer.position.y, healthBarContainer.position.z);
         Main.InventoryClone.transform.localScale = Vector3.one;
-        // Despite its name, this value shifts Y: the clone moves down 50 units with the
-        // CleanestHud mod and 75 without it.
-        int localPositionXOffset = ModSupport.CleanestHudMod.ModIsRunning ? 50 : 75;
-        Main.InventoryClone.transform.localPosition = new Vector3(_bossInventoryLocalPositionX, Main.InventoryClone.transform.localPosition.y - localPositionXOffset, Main.InventoryClone.transform.localPosition.z);
+        // The clone moves down 50 units with the CleanestHud mod and 75 without it.
+        int localPositionYOffset = ModSupport.CleanestHudMod.ModIsRunning ? 50 : 75;
+        Main.InventoryClone.transform.localPosition = new Vector3(_bossInventoryLocalPositionX, Main.InventoryClone.transform.localPosition.y - localPositionYOffset, Main.InventoryClone.transform.localPosition.z);
 
         var canvasGroup = Main.InventoryClone.EnsureComponent<CanvasGroup>();
         canvasGroup.alpha = ConfigOptions.InventoryTransparency.Value;

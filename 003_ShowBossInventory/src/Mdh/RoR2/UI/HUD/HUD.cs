@@ -30,12 +30,12 @@ namespace Mdh.RoR2.UI.HUD
 		}
 		public static MethodBase Target()
 		{
-			Type typeFromHandle = typeof(global::RoR2.UI.HUD);
+			Type type = typeof(global::RoR2.UI.HUD);
 			// DeclaredOnly with an empty type array matches only a parameterless OnDisable
 			// declared on HUD itself, public or not. A version inherited from a base class is not
 			// found.
-			System.Reflection.MethodInfo method = typeFromHandle.GetMethod("OnDisable", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
-			if ((object)method == null)
+			System.Reflection.MethodInfo method = type.GetMethod("OnDisable", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
+			if (method is null)
 			{
 				// Failing here stops hook creation and names the type and member, instead of
 				// handing a null target to the manager.
@@ -65,9 +65,9 @@ namespace Mdh.RoR2.UI.HUD
 		}
 		public static MethodBase Target()
 		{
-			Type typeFromHandle = typeof(global::RoR2.UI.HUD);
-			System.Reflection.MethodInfo method = typeFromHandle.GetMethod("Awake", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
-			if ((object)method == null)
+			Type type = typeof(global::RoR2.UI.HUD);
+			System.Reflection.MethodInfo method = type.GetMethod("Awake", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
+			if (method is null)
 			{
 				throw new System.MissingMethodException("RoR2.UI.HUD", "Awake");
 			}

@@ -32,9 +32,9 @@ namespace Mdh.RoR2.UI.HUDBossHealthBarController
 		}
 		public static MethodBase Target()
 		{
-			Type typeFromHandle = typeof(global::RoR2.UI.HUDBossHealthBarController);
-			System.Reflection.MethodInfo method = typeFromHandle.GetMethod("LateUpdate", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
-			if ((object)method == null)
+			Type type = typeof(global::RoR2.UI.HUDBossHealthBarController);
+			System.Reflection.MethodInfo method = type.GetMethod("LateUpdate", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
+			if (method is null)
 			{
 				throw new System.MissingMethodException("RoR2.UI.HUDBossHealthBarController", "LateUpdate");
 			}
@@ -66,11 +66,11 @@ namespace Mdh.RoR2.UI.HUDBossHealthBarController
 		}
 		public static MethodBase Target()
 		{
-			Type typeFromHandle = typeof(global::RoR2.UI.HUDBossHealthBarController);
+			Type type = typeof(global::RoR2.UI.HUDBossHealthBarController);
 			// Only the overload taking exactly one DamageDealtMessage matches. If the parameter
 			// list differs, the lookup returns null and the throw below fires.
-			System.Reflection.MethodInfo method = typeFromHandle.GetMethod("OnClientDamageNotified", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[1] { typeof(global::RoR2.DamageDealtMessage) }, null);
-			if ((object)method == null)
+			System.Reflection.MethodInfo method = type.GetMethod("OnClientDamageNotified", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[1] { typeof(global::RoR2.DamageDealtMessage) }, null);
+			if (method is null)
 			{
 				throw new System.MissingMethodException("RoR2.UI.HUDBossHealthBarController", "OnClientDamageNotified");
 			}
@@ -98,9 +98,9 @@ namespace Mdh.RoR2.UI.HUDBossHealthBarController
 		}
 		public static MethodBase Target()
 		{
-			Type typeFromHandle = typeof(global::RoR2.UI.HUDBossHealthBarController);
-			System.Reflection.MethodInfo method = typeFromHandle.GetMethod("OnDisable", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
-			if ((object)method == null)
+			Type type = typeof(global::RoR2.UI.HUDBossHealthBarController);
+			System.Reflection.MethodInfo method = type.GetMethod("OnDisable", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
+			if (method is null)
 			{
 				throw new System.MissingMethodException("RoR2.UI.HUDBossHealthBarController", "OnDisable");
 			}

@@ -32,11 +32,11 @@ namespace Mdh.RoR2.UI.ItemInventoryDisplay
 		}
 		public static MethodBase Target()
 		{
-			Type typeFromHandle = typeof(global::RoR2.UI.ItemInventoryDisplay);
+			Type type = typeof(global::RoR2.UI.ItemInventoryDisplay);
 			// Public and non-public instance methods are both searched, so a private target is
 			// still found. Static methods and methods declared on base types are skipped.
-			System.Reflection.MethodInfo method = typeFromHandle.GetMethod("OnInventoryChanged", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
-			if ((object)method == null)
+			System.Reflection.MethodInfo method = type.GetMethod("OnInventoryChanged", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
+			if (method is null)
 			{
 				throw new System.MissingMethodException("RoR2.UI.ItemInventoryDisplay", "OnInventoryChanged");
 			}
@@ -68,12 +68,12 @@ namespace Mdh.RoR2.UI.ItemInventoryDisplay
 		}
 		public static MethodBase Target()
 		{
-			Type typeFromHandle = typeof(global::RoR2.UI.ItemInventoryDisplay);
+			Type type = typeof(global::RoR2.UI.ItemInventoryDisplay);
 			// The one-element type array selects only the overload that takes exactly an
 			// Inventory. If that parameter type changes, the lookup returns null and the throw
 			// below fires.
-			System.Reflection.MethodInfo method = typeFromHandle.GetMethod("SetSubscribedInventory", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[1] { typeof(global::RoR2.Inventory) }, null);
-			if ((object)method == null)
+			System.Reflection.MethodInfo method = type.GetMethod("SetSubscribedInventory", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[1] { typeof(global::RoR2.Inventory) }, null);
+			if (method is null)
 			{
 				throw new System.MissingMethodException("RoR2.UI.ItemInventoryDisplay", "SetSubscribedInventory");
 			}
@@ -102,9 +102,9 @@ namespace Mdh.RoR2.UI.ItemInventoryDisplay
 		}
 		public static MethodBase Target()
 		{
-			Type typeFromHandle = typeof(global::RoR2.UI.ItemInventoryDisplay);
-			System.Reflection.MethodInfo method = typeFromHandle.GetMethod("Awake", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
-			if ((object)method == null)
+			Type type = typeof(global::RoR2.UI.ItemInventoryDisplay);
+			System.Reflection.MethodInfo method = type.GetMethod("Awake", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
+			if (method is null)
 			{
 				throw new System.MissingMethodException("RoR2.UI.ItemInventoryDisplay", "Awake");
 			}

@@ -37,11 +37,11 @@ namespace Mdh.RoR2.UI.ScoreboardController
 		/// </summary>
 		public static MethodBase Target()
 		{
-			Type typeFromHandle = typeof(global::RoR2.UI.ScoreboardController);
+			Type type = typeof(global::RoR2.UI.ScoreboardController);
 			// Public and non-public instance methods are both searched, so a private target is
 			// still found. Static methods and methods declared on base types are skipped.
-			System.Reflection.MethodInfo method = typeFromHandle.GetMethod("OnInventoryChanged", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
-			if ((object)method == null)
+			System.Reflection.MethodInfo method = type.GetMethod("OnInventoryChanged", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
+			if (method is null)
 			{
 				throw new System.MissingMethodException("RoR2.UI.ScoreboardController", "OnInventoryChanged");
 			}
@@ -69,11 +69,11 @@ namespace Mdh.RoR2.UI.ScoreboardController
 		}
 		public static MethodBase Target()
 		{
-			Type typeFromHandle = typeof(global::RoR2.UI.ScoreboardController);
+			Type type = typeof(global::RoR2.UI.ScoreboardController);
 			// The empty type array matches only a Rebuild with no parameters; an overload with
 			// arguments is not picked up.
-			System.Reflection.MethodInfo method = typeFromHandle.GetMethod("Rebuild", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
-			if ((object)method == null)
+			System.Reflection.MethodInfo method = type.GetMethod("Rebuild", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
+			if (method is null)
 			{
 				throw new System.MissingMethodException("RoR2.UI.ScoreboardController", "Rebuild");
 			}
@@ -101,9 +101,9 @@ namespace Mdh.RoR2.UI.ScoreboardController
 		}
 		public static MethodBase Target()
 		{
-			Type typeFromHandle = typeof(global::RoR2.UI.ScoreboardController);
-			System.Reflection.MethodInfo method = typeFromHandle.GetMethod("OnDisable", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
-			if ((object)method == null)
+			Type type = typeof(global::RoR2.UI.ScoreboardController);
+			System.Reflection.MethodInfo method = type.GetMethod("OnDisable", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
+			if (method is null)
 			{
 				throw new System.MissingMethodException("RoR2.UI.ScoreboardController", "OnDisable");
 			}
@@ -131,9 +131,9 @@ namespace Mdh.RoR2.UI.ScoreboardController
 		}
 		public static MethodBase Target()
 		{
-			Type typeFromHandle = typeof(global::RoR2.UI.ScoreboardController);
-			System.Reflection.MethodInfo method = typeFromHandle.GetMethod("Awake", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
-			if ((object)method == null)
+			Type type = typeof(global::RoR2.UI.ScoreboardController);
+			System.Reflection.MethodInfo method = type.GetMethod("Awake", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.NonPublic, null, new Type[0], null);
+			if (method is null)
 			{
 				throw new System.MissingMethodException("RoR2.UI.ScoreboardController", "Awake");
 			}
