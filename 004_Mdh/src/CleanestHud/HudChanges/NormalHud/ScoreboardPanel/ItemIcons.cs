@@ -16,7 +16,7 @@ namespace CleanestHud.HudChanges.NormalHud.ScoreboardPanel
         static void Setup()
         {
             // Postfix, so this runs after the game has set up the icon.
-            Mdh.RoR2.UI.ItemIcon.SetItemIndex_RoR2_UI_ItemIcon_SetItemIndexArgs.Postfix(SetItemIndex3);
+            Mdh.RoR2.UI.ItemIcon.SetItemIndex_RoR2_UI_ItemIcon_SetItemIndexArgs.Postfix(EditItemIcon);
 
 
             Mdh.RoR2.UI.KeyItemIcon.ModifyDisplayData.Postfix(EditKeyItemIcon);
@@ -62,7 +62,7 @@ namespace CleanestHud.HudChanges.NormalHud.ScoreboardPanel
                 keyItemHighlightRawImage.color = colorToSet;
         }
 
-        private static void SetItemIndex3(ItemIcon itemIcon, ref ItemIcon.SetItemIndexArgs args)
+        private static void EditItemIcon(ItemIcon itemIcon, ref ItemIcon.SetItemIndexArgs args)
         {
             // Only scoreboard item icon clones are recoloured. Everything is skipped for
             // blacklisted HUD users.
