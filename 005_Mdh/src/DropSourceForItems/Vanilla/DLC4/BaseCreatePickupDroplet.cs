@@ -13,11 +13,11 @@ namespace DropSourceForItems.Vanilla.DLC4;
 internal static class BaseCreatePickupDroplet
 {
 	/// <summary>
-	/// IL local slot that holds the CreatePickupInfo in the drop-table SpawnDroplet; slot 0 below
-	/// is for the picked-up-items variant. If the game reorders locals, the match fails and throws.
+	/// IL local slots that hold the CreatePickupInfo in the drop-table SpawnDroplet and in the
+	/// picked-up-items one. If the game reorders locals, the match fails and throws.
 	/// </summary>
-	private const int _firstCreatePickupInfoVariableNumber = 4;
-	private const int _secondCreatePickupInfoVariableNumber = 0;
+	private const int _dropTableCreatePickupInfoVariableNumber = 4;
+	private const int _pickedUpItemsCreatePickupInfoVariableNumber = 0;
 
     [MonoDetourHookInitialize]
     static void Setup()
@@ -27,12 +27,12 @@ internal static class BaseCreatePickupDroplet
     }
 
 	private static void CreatePickupsFromDropTable_SpawnDroplet(ILManipulationInfo info) => 
-		MatchCorrectly(info, _firstCreatePickupInfoVariableNumber);
+		SetDropSourceAfterPosition(info, _dropTableCreatePickupInfoVariableNumber);
 
 	private static void CreateItemPotentialFromPickedUpItems_SpawnDroplet(ILManipulationInfo info) => 
-		MatchCorrectly(info, _secondCreatePickupInfoVariableNumber);
+		SetDropSourceAfterPosition(info, _pickedUpItemsCreatePickupInfoVariableNumber);
 
-	private  static void MatchCorrectly(ILManipulationInfo info, int createPickupInfoVariableNumber)
+	private  static void SetDropSourceAfterPosition(ILManipulationInfo info, int createPickupInfoVariableNumber)
 	{
 		ILWeaver w = new(info);
 

@@ -32,7 +32,7 @@ namespace Mdh.RoR2.ArenaMissionController {
 
             // (BindingFlags)(-1) sets every binding flag, so a private or static EndRound is still
             // found.
-            MethodInfo? target = type.GetMethod("EndRound", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("EndRound", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.ArenaMissionController", "EndRound");
             }

@@ -32,7 +32,7 @@ namespace Mdh.RoR2.ChestBehavior {
             Type type = typeof(global::RoR2.ChestBehavior);
 
             // Only a parameterless BaseItemDrop matches; the name must match exactly.
-            MethodInfo? target = type.GetMethod("BaseItemDrop", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("BaseItemDrop", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.ChestBehavior", "BaseItemDrop");
             }

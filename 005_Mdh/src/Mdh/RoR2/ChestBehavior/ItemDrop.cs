@@ -31,7 +31,7 @@ namespace Mdh.RoR2.ChestBehavior {
             Type type = typeof(global::RoR2.ChestBehavior);
 
             // (BindingFlags)(-1) sets every flag, so a non-public ItemDrop is still found.
-            MethodInfo? target = type.GetMethod("ItemDrop", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("ItemDrop", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.ChestBehavior", "ItemDrop");
             }

@@ -30,7 +30,7 @@ namespace Mdh.RoR2.CreateItemPotentialFromPickedUpItems {
             Type type = typeof(global::RoR2.CreateItemPotentialFromPickedUpItems);
 
             // Declared on this type itself, not on BaseCreatePickupDroplet.
-            MethodInfo? target = type.GetMethod("SpawnDroplet", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("SpawnDroplet", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.CreateItemPotentialFromPickedUpItems", "SpawnDroplet");
             }

@@ -30,7 +30,7 @@ namespace Mdh.RoR2.CreatePickupsFromDropTable {
             Type type = typeof(global::RoR2.CreatePickupsFromDropTable);
 
             // Declared on this type itself, not on BaseCreatePickupDroplet.
-            MethodInfo? target = type.GetMethod("SpawnDroplet", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("SpawnDroplet", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.CreatePickupsFromDropTable", "SpawnDroplet");
             }

@@ -32,7 +32,7 @@ namespace Mdh.RoR2.DLC4ProgressionController {
             Type type = typeof(global::RoR2.DLC4ProgressionController);
 
             // The lookup needs exactly one TeamIndex parameter, which keeps it to this overload.
-            MethodInfo? target = type.GetMethod("RewardAllPlayersPages", (BindingFlags)(-1), (Binder?)null, new Type[] { typeof(global::RoR2.TeamIndex) }, (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("RewardAllPlayersPages", (BindingFlags)(-1), null, new Type[] { typeof(global::RoR2.TeamIndex) }, null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.DLC4ProgressionController", "RewardAllPlayersPages");
             }

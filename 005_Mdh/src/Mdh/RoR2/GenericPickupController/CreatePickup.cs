@@ -32,10 +32,10 @@ internal static class CreatePickup
 
     public static System.Reflection.MethodBase Target()
     {
-        System.Type typeFromHandle = typeof(global::RoR2.GenericPickupController);
+        System.Type type = typeof(global::RoR2.GenericPickupController);
         // The parameter is a by-ref CreatePickupInfo, so MakeByRefType is required; looking up the
         // plain struct type finds no overload and the lookup below throws.
-        System.Reflection.MethodInfo method = typeFromHandle.GetMethod("CreatePickup", (System.Reflection.BindingFlags)(-1), null, new System.Type[] { typeof(global::RoR2.GenericPickupController.CreatePickupInfo).MakeByRefType() }, null);
+        System.Reflection.MethodInfo method = type.GetMethod("CreatePickup", (System.Reflection.BindingFlags)(-1), null, new System.Type[] { typeof(global::RoR2.GenericPickupController.CreatePickupInfo).MakeByRefType() }, null);
 
 		if (method is null)
 		{

@@ -32,10 +32,10 @@ internal static class Init
 
     public static System.Reflection.MethodBase Target()
     {
-        System.Type typeFromHandle = typeof(global::RoR2.GenericPickupController);
+        System.Type type = typeof(global::RoR2.GenericPickupController);
         // BindingFlags -1 sets every flag, so public, non-public, static and instance members are
         // all searched; the empty type array picks only the parameterless overload.
-        System.Reflection.MethodInfo method = typeFromHandle.GetMethod("Init", (System.Reflection.BindingFlags)(-1), null, new System.Type[] {   }, null);
+        System.Reflection.MethodInfo method = type.GetMethod("Init", (System.Reflection.BindingFlags)(-1), null, new System.Type[] {   }, null);
 
 		if (method is null)
 		{

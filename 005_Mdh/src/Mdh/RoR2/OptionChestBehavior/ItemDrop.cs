@@ -31,7 +31,7 @@ namespace Mdh.RoR2.OptionChestBehavior {
             Type type = typeof(global::RoR2.OptionChestBehavior);
 
             // Only a parameterless ItemDrop matches; any overload with parameters is ignored.
-            MethodInfo? target = type.GetMethod("ItemDrop", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("ItemDrop", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.OptionChestBehavior", "ItemDrop");
             }

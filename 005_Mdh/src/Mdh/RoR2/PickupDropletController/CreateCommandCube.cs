@@ -33,7 +33,7 @@ namespace Mdh.RoR2.PickupDropletController {
 
             // (BindingFlags)(-1) sets every flag, so a non-public CreateCommandCube is still
             // found.
-            MethodInfo? target = type.GetMethod("CreateCommandCube", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("CreateCommandCube", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.PickupDropletController", "CreateCommandCube");
             }

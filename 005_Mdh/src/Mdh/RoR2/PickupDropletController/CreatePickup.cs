@@ -33,7 +33,7 @@ namespace Mdh.RoR2.PickupDropletController {
 
             // An empty parameter list keeps the lookup from matching any overload that has
             // parameters.
-            MethodInfo? target = type.GetMethod("CreatePickup", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("CreatePickup", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.PickupDropletController", "CreatePickup");
             }

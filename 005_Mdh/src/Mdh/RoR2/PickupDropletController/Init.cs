@@ -33,7 +33,7 @@ namespace Mdh.RoR2.PickupDropletController {
             Type type = typeof(global::RoR2.PickupDropletController);
 
             // Only a parameterless Init matches; a missing one throws MissingMethodException.
-            MethodInfo? target = type.GetMethod("Init", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("Init", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.PickupDropletController", "Init");
             }

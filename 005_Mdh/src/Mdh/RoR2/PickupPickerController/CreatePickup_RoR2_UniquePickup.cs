@@ -35,7 +35,7 @@ namespace Mdh.RoR2.PickupPickerController {
             Type type = typeof(global::RoR2.PickupPickerController);
 
             // The UniquePickup parameter type picks this overload among same-named methods.
-            MethodInfo? target = type.GetMethod("CreatePickup", (BindingFlags)(-1), (Binder?)null, new Type[] { typeof(global::RoR2.UniquePickup) }, (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("CreatePickup", (BindingFlags)(-1), null, new Type[] { typeof(global::RoR2.UniquePickup) }, null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.PickupPickerController", "CreatePickup");
             }

@@ -34,7 +34,7 @@ namespace Mdh.RoR2.RouletteChestController {
 
             // The lookup needs exactly one UniquePickup parameter; a changed signature makes this
             // throw.
-            MethodInfo? target = type.GetMethod("EjectPickupServer", (BindingFlags)(-1), (Binder?)null, new Type[] { typeof(global::RoR2.UniquePickup) }, (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("EjectPickupServer", (BindingFlags)(-1), null, new Type[] { typeof(global::RoR2.UniquePickup) }, null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.RouletteChestController", "EjectPickupServer");
             }

@@ -33,7 +33,7 @@ namespace Mdh.RoR2.ScavBackpackBehavior {
 
             // (BindingFlags)(-1) sets every flag, so visibility and static-ness do not stop the
             // match.
-            MethodInfo? target = type.GetMethod("ItemDrop", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("ItemDrop", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.ScavBackpackBehavior", "ItemDrop");
             }

@@ -34,7 +34,7 @@ namespace Mdh.RoR2.ShopTerminalBehavior {
 
             // An empty type array matches only the parameterless overload, so the bool overload is
             // never picked by mistake.
-            MethodInfo? target = type.GetMethod("DropPickup", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("DropPickup", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.ShopTerminalBehavior", "DropPickup");
             }

@@ -37,7 +37,7 @@ namespace Mdh.RoR2.ShopTerminalBehavior {
             // The exact parameter list picks this overload among same-named methods;
             // (BindingFlags)(-1) sets every flag, so private, static and instance members all
             // match.
-            MethodInfo? target = type.GetMethod("DropPickup", (BindingFlags)(-1), (Binder?)null, new Type[] { typeof(bool) }, (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("DropPickup", (BindingFlags)(-1), null, new Type[] { typeof(bool) }, null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.ShopTerminalBehavior", "DropPickup");
             }

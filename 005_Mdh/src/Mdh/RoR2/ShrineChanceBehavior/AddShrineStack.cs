@@ -35,7 +35,7 @@ namespace Mdh.RoR2.ShrineChanceBehavior {
 
             // The lookup matches on the declared Interactor type, so a method taking a subtype
             // would not match.
-            MethodInfo? target = type.GetMethod("AddShrineStack", (BindingFlags)(-1), (Binder?)null, new Type[] { typeof(global::RoR2.Interactor) }, (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("AddShrineStack", (BindingFlags)(-1), null, new Type[] { typeof(global::RoR2.Interactor) }, null);
             if (target is null) {
                 throw new MissingMethodException("RoR2.ShrineChanceBehavior", "AddShrineStack");
             }

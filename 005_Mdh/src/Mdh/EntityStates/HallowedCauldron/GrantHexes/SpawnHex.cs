@@ -29,7 +29,7 @@ namespace Mdh.EntityStates.HallowedCauldron.GrantHexes {
         public static MethodBase Target() {
             Type type = typeof(global::EntityStates.HallowedCauldron.GrantHexes);
 
-            MethodInfo? target = type.GetMethod("SpawnHex", (BindingFlags)(-1), (Binder?)null, Array.Empty<Type>(), (ParameterModifier[]?)null);
+            MethodInfo? target = type.GetMethod("SpawnHex", (BindingFlags)(-1), null, Array.Empty<Type>(), null);
             if (target is null) {
                 throw new MissingMethodException("EntityStates.HallowedCauldron.GrantHexes", "SpawnHex");
             }
