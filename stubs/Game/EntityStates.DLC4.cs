@@ -1,4 +1,4 @@
-// Stand-in for the game (RoR2), the enemies' states that part 001's hooks act on. Each hooked
+// Stand-in for the game (RoR2), the enemies' states that DamageSourceForEnemies' hooks act on. Each hooked
 // method has a plain body that builds and fires the attack its hook edits: attacks built on
 // entering the state sit in the fields that the prefixes edit. Not the real game.
 using RoR2;

@@ -1,5 +1,5 @@
-// Stand-in for the game (RoR2), the enemies' states and controllers that the wrappers of part
-// 001 name and no job hooks: the types only. Not the real game.
+// Stand-in for the game (RoR2), the enemies' states and controllers that the wrappers of
+// DamageSourceForEnemies name and no job hooks: the types only. Not the real game.
 using UnityEngine;
 
 namespace EntityStates.BeetleQueenMonster
