@@ -205,7 +205,7 @@ namespace Mdh.EntityStates.BigMush.Regrowth
 
             // The one-element type array matches FireBlastAttack(Vector3) exactly. A parameterless
             // FireBlastAttack on the same type would not match. Proliferate's version is
-            // parameterless and is resolved in its own class below.
+            // parameterless and is resolved in its own class.
             var target = typeTarget.GetMethod(
                 "FireBlastAttack", ((BindingFlags)(-1)), null, new System.Type[] { typeof(UnityEngine.Vector3) }, null);
 

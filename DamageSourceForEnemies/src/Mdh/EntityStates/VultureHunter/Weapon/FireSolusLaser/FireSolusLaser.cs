@@ -186,7 +186,7 @@ namespace Mdh.EntityStates.VultureHunter.Weapon.FireSolusLaser
         {
             manager ??= DefaultMonoDetourManager.Instance;
             // Without a manager, the OnExit prefix joins the shared default instance together with
-            // every other hook in this file that was made the same way.
+            // every other hook that was made the same way.
             return manager.Hook<PrefixDetour>(Target(), hook, config, applyByDefault);
         }
         /// <summary>
